@@ -164,9 +164,9 @@ namespace LethalOrigins
                     // In level 2, scrolling7 is not a position but the alpha of the backdrop and
                     // stars. It must stay between 0 and 255, or the byte cast keeps only the low 8
                     // bits: 300 becomes 44.
-                    affiche_decor.Draw(Game1.back1, new Rectangle(0, Game1.scrolling1, 1280, 720), new Color(255, 255, 255, (byte)Game1.scrolling7));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(0, Game1.scrolling1 + 720, 1280, 720), new Color(255, 255, 255, (byte)Game1.scrolling7));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(0, Game1.scrolling1 + 1440, 1280, 720), new Color(255, 255, 255, (byte)Game1.scrolling7));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(0, Game1.scrolling1, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.scrolling7));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(0, Game1.scrolling1 + 720, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.scrolling7));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(0, Game1.scrolling1 + 1440, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.scrolling7));
 
 
 
@@ -179,11 +179,11 @@ namespace LethalOrigins
                         // scrolls vertically, so these trails stack along Y, 4 and 8 pixels below.
                         if (Game1.stars[iter].Y < 350)
                         {
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y + 8, 5, 5), new Color(255, 255, 255, (byte)Game1.scrolling7));
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y + 4, 5, 5), new Color(255, 255, 255, (byte)Game1.scrolling7));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y + 8, 5, 5), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.scrolling7));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y + 4, 5, 5), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.scrolling7));
                         }
                         // In this vertical level, Z sets the star's height instead of its width.
-                        affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 5, Game1.stars[iter].Z), new Color(255, 255, 255, (byte)Game1.scrolling7));
+                        affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 5, Game1.stars[iter].Z), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.scrolling7));
                     }
 
                     //effets
@@ -291,15 +291,15 @@ namespace LethalOrigins
                 if (Game1.level == 3 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color((byte)Game1.orage, (byte)Game1.orage, (byte)Game1.orage, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color((byte)Game1.orage, (byte)Game1.orage, (byte)Game1.orage, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color((byte)Game1.orage, (byte)Game1.orage, (byte)Game1.orage, (byte)255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color((byte)Game1.orage, (byte)Game1.orage, (byte)Game1.orage, (byte)255));
 
                     // The lightning overlay is drawn only above 50 alpha, so faint flashes that
                     // would barely show are skipped.
                     if (Game1.orage_eclairV > 50)
                     {
-                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.orage_eclairV));
-                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.orage_eclairV));
+                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.orage_eclairV));
+                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.orage_eclairV));
                     }
 
                     //fond 2
@@ -424,7 +424,7 @@ namespace LethalOrigins
                         {
                             // tx is used for both width and height, so tombs are always square. V
                             // is their alpha and must stay between 0 and 255.
-                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle((int)Game1.tempete[iter].X, (int)Game1.tempete[iter].Y, (int)Game1.tempete[iter].tx, (int)Game1.tempete[iter].tx), new Color(255, 255, 255, (byte)Game1.tempete[iter].V));
+                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle((int)Game1.tempete[iter].X, (int)Game1.tempete[iter].Y, (int)Game1.tempete[iter].tx, (int)Game1.tempete[iter].tx), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.tempete[iter].V));
 
                         }
 
@@ -453,7 +453,7 @@ namespace LethalOrigins
                     {
                         if (Game1.tempete[iter].N == 1)
                         {
-                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle((int)Game1.tempete[iter].X, (int)Game1.tempete[iter].Y, (int)Game1.tempete[iter].tx, (int)Game1.tempete[iter].tx), new Color(255, 255, 255, (byte)Game1.tempete[iter].V));
+                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle((int)Game1.tempete[iter].X, (int)Game1.tempete[iter].Y, (int)Game1.tempete[iter].tx, (int)Game1.tempete[iter].tx), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.tempete[iter].V));
 
                         }
 
@@ -472,8 +472,8 @@ namespace LethalOrigins
 
 
                         //fond 11
-                        affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle((int)Game1.scrolling7, (508 + Game1.rumble2), 1280, 212), new Color(255, 255, 255, (byte)Game1.varilava));
-                        affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle((int)Game1.scrolling7 + 1280, (508 + Game1.rumble2), 1280, 212), new Color(255, 255, 255, (byte)Game1.varilava));
+                        affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle((int)Game1.scrolling7, (508 + Game1.rumble2), 1280, 212), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.varilava));
+                        affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle((int)Game1.scrolling7 + 1280, (508 + Game1.rumble2), 1280, 212), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.varilava));
 
                         //stonehead
                         affiche_decor.Draw(Game1.txtstonehead, new Rectangle(Game1.stonehead, 400 - Game1.tempor * 3, 284, 284), new Color(255, 255, 255, 255));
@@ -536,7 +536,7 @@ namespace LethalOrigins
                         {
                             // Cloud alpha follows fademenu3 here, so the clouds fade along with
                             // the menu.
-                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color(255, 255, 255, (byte)Game1.fademenu3));
+                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.fademenu3));
                         }
                     }
 
@@ -593,7 +593,7 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color(255, 255, 255, (byte)Game1.fademenu3));
+                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.fademenu3));
                         }
                     }
 
@@ -601,7 +601,7 @@ namespace LethalOrigins
 
                     // visuhud sets the alpha of all counters, so the HUD can fade in and out as a
                     // whole.
-                    affiche_decor.DrawString(Game1.font3, "ASTEROIDS:" + Game1.challengenb, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                    affiche_decor.DrawString(Game1.font3, "ASTEROIDS:" + Game1.challengenb, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
 
 
                 }
@@ -635,11 +635,11 @@ namespace LethalOrigins
                     {
                         // Seconds under 10 get a leading zero so the timer always shows two
                         // digits: 7 shows as 0:07 and 42 as 0:42. The minute is fixed at 0 here.
-                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
                     for (iter = 0; iter < 50; iter++)
@@ -697,7 +697,7 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color(255, 255, 255, (byte)Game1.fademenu3));
+                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.fademenu3));
                         }
                     }
 
@@ -723,15 +723,15 @@ namespace LethalOrigins
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     // The red star counter sits 40 pixels below the timer at 700,110 so the two
                     // lines do not overlap.
-                    affiche_decor.DrawString(Game1.font3, "RED STARS:" + Game1.nbredstars, new Vector2(700, 150), new Color(255, 255, 255, (byte)Game1.visuhud));
+                    affiche_decor.DrawString(Game1.font3, "RED STARS:" + Game1.nbredstars, new Vector2(700, 150), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                 }
 
 
@@ -787,11 +787,11 @@ namespace LethalOrigins
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                 }
 
@@ -844,12 +844,12 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color(255, 255, 255, (byte)Game1.fademenu3));
+                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.fademenu3));
                         }
                     }
 
 
-                    affiche_decor.DrawString(Game1.font3, "ASTEROIDS:" + Game1.challengenb, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                    affiche_decor.DrawString(Game1.font3, "ASTEROIDS:" + Game1.challengenb, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
 
                 }
 
@@ -880,7 +880,7 @@ namespace LethalOrigins
                         if (Game1.bubulle[iter].N == 1)
                         {
 
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color(255, 255, 255, (byte)Game1.bubulle[iter].V));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
 
                         }
 
@@ -898,11 +898,11 @@ namespace LethalOrigins
                     {
                         // These challenges show minutes from compteur2 with padded seconds:
                         // compteur2 = 1 and compteur = 5 gives 1:05.
-                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                 }
 
@@ -927,15 +927,15 @@ namespace LethalOrigins
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
                     // redstars
-                    affiche_decor.DrawString(Game1.font3, "RED STARS:" + Game1.nbredstars, new Vector2(700, 150), new Color(255, 255, 255, (byte)Game1.visuhud));
+                    affiche_decor.DrawString(Game1.font3, "RED STARS:" + Game1.nbredstars, new Vector2(700, 150), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                 }
 
 
@@ -1020,24 +1020,24 @@ namespace LethalOrigins
                     // on the bar.
                     affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), new Color(255, 255, 255, 255));
 
-                        affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
 
                         // scroll_course sets how many 4-pixel bars make up the speed gauge,
                         // starting at X 817 to the right of the "SPEED" label. For example, 20
                         // bars reach X 897.
                         for (iter = 0; iter < Game1.scroll_course; iter++)
                         {
-                        affiche_decor.Draw(Game1.txtpower, new Rectangle(817 + (iter * 4), 161, 4, 20), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.Draw(Game1.txtpower, new Rectangle(817 + (iter * 4), 161, 4, 20), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                         }
 
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
 
@@ -1102,7 +1102,7 @@ namespace LethalOrigins
                 if (Game1.level == 28 && Game1.gameover == 0)
                 {
 
-                    affiche_decor.DrawString(Game1.font3, "ASTEROIDS:" + Game1.challengenb, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                    affiche_decor.DrawString(Game1.font3, "ASTEROIDS:" + Game1.challengenb, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                 }
                 // NIVEAU 29 :::::::::::::::::::::::::::::::
                 if (Game1.level == 29 && Game1.gameover == 0)
@@ -1123,11 +1123,11 @@ namespace LethalOrigins
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
 
@@ -1169,7 +1169,7 @@ namespace LethalOrigins
                         if (Game1.bubulle[iter].N == 1)
                         {
 
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color(255, 255, 255, (byte)Game1.bubulle[iter].V));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
 
                         }
 
@@ -1186,11 +1186,11 @@ namespace LethalOrigins
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, Game1.compteur2 + ":" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
                 }
@@ -1230,7 +1230,7 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color(255, 255, 255, (byte)Game1.fademenu3));
+                            affiche_decor.Draw(Game1.nuagefx, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, 1280, 512), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.fademenu3));
                         }
                     }
                     // briques
@@ -1321,22 +1321,22 @@ namespace LethalOrigins
                     affiche_decor.Draw(Game1.hudcourse, new Rectangle(240, 620, 800, 32), new Color(255, 255, 255, 255));
                     affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), new Color(255, 255, 255, 255));
 
-                    affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color(255, 255, 255, (byte)Game1.visuhud));
+                    affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
 
                     for (iter = 0; iter < Game1.scroll_course; iter++)
                     {
-                        affiche_decor.Draw(Game1.txtpower, new Rectangle(817 + (iter * 4), 161, 4, 20), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.Draw(Game1.txtpower, new Rectangle(817 + (iter * 4), 161, 4, 20), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
 
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                 }
 
@@ -1434,21 +1434,21 @@ namespace LethalOrigins
                     affiche_decor.Draw(Game1.hudcourse, new Rectangle(240, 620, 800, 32), new Color(255, 255, 255, 255));
                     affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), new Color(255, 255, 255, 255));
 
-                    affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color(255, 255, 255, (byte)Game1.visuhud));
+                    affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
 
                     for (iter = 0; iter < Game1.scroll_course; iter++)
                     {
-                        affiche_decor.Draw(Game1.txtpower, new Rectangle(817 + (iter * 4), 161, 4, 20), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.Draw(Game1.txtpower, new Rectangle(817 + (iter * 4), 161, 4, 20), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
 
@@ -1487,7 +1487,7 @@ namespace LethalOrigins
                         if (Game1.bubulle[iter].N == 1)
                         {
 
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color(255, 255, 255, (byte)Game1.bubulle[iter].V));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
 
                         }
 
@@ -1505,11 +1505,11 @@ namespace LethalOrigins
                     // timer
                     if (Game1.compteur < 10)
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:0" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
                     else
                     {
-                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color(255, 255, 255, (byte)Game1.visuhud));
+                        affiche_decor.DrawString(Game1.font3, "0:" + Game1.compteur, new Vector2(700, 110), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
                     }
 
                 }
@@ -1521,7 +1521,7 @@ namespace LethalOrigins
 
                 if (Game1.voile > 0)
                 {
-                    affiche_decor.Draw(Game1.txt_voile, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.voile));
+                    affiche_decor.Draw(Game1.txt_voile, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.voile));
                 }
 
 

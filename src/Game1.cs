@@ -918,7 +918,7 @@ namespace LethalOrigins
 		{
 			// The depth/stencil buffer is turned on only when enableDrawScaling is false.
 			// enableDrawScaling is never changed, so it is always on.
-			e.GraphicsDeviceInformation.PresentationParameters.EnableAutoDepthStencil = !enableDrawScaling;
+			e.GraphicsDeviceInformation.PresentationParameters.DepthStencilFormat = enableDrawScaling ? DepthFormat.None : DepthFormat.Depth24Stencil8;
 		}
         /// <summary>
         /// Initialization logic.

@@ -1528,7 +1528,7 @@ namespace LethalOrigins
                             {
                                 if (Game1.boss < 2)
                                 {
-                                    affiche_boss.DrawString(Game1.font3, "WARNING", new Vector2(Game1.boss_arme2x, 590), new Color(255, 0, 0, (byte)Game1.boss_arme2p));
+                                    affiche_boss.DrawString(Game1.font3, "WARNING", new Vector2(Game1.boss_arme2x, 590), new Color((byte)255, (byte)0, (byte)0, (byte)Game1.boss_arme2p));
                                 }
                             }
                             affiche_boss.DrawString(Game1.font4, "BOSS LIFE", new Vector2(700, 110), Color.White);
@@ -1563,11 +1563,11 @@ namespace LethalOrigins
                             }
                             if (Game1.boss == 2)
                             {
-                                affiche_boss.Draw(Game1.txtvoile, new Rectangle(0, Game1.bossy + 50, 1280, 256), new Color(255, 255, 255, (byte)Game1.boss_voile));
+                                affiche_boss.Draw(Game1.txtvoile, new Rectangle(0, Game1.bossy + 50, 1280, 256), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.boss_voile));
                                 // The explosion sprite is rotated by anglee16 about its centre at
                                 // (294, 298), with alpha fading from 255 as boss_explose counts
                                 // down.
-                                affiche_boss.Draw(Game1.txtexplose, new Vector2((Game1.bossx + 310), (Game1.bossy + 190)), null, new Color(255, 255, 255, (byte)Game1.boss_explose), Game1.anglee16, new Vector2(294, 298), 1.0f, SpriteEffects.None, 0.5f);
+                                affiche_boss.Draw(Game1.txtexplose, new Vector2((Game1.bossx + 310), (Game1.bossy + 190)), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.boss_explose), Game1.anglee16, new Vector2(294, 298), 1.0f, SpriteEffects.None, 0.5f);
 
                             }
                         }
@@ -1644,11 +1644,11 @@ namespace LethalOrigins
                             {
                                 if (Game1.satboss[i].N > 0)
                                 {
-                                    affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.satboss[i].X, Game1.satboss[i].Y, 50, 50), new Color(255, 0, 0, (byte)Game1.satbossv));
+                                    affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.satboss[i].X, Game1.satboss[i].Y, 50, 50), new Color((byte)255, (byte)0, (byte)0, (byte)Game1.satbossv));
                                 }
                                 else
                                 {
-                                    affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.satboss[i].X, Game1.satboss[i].Y, 50, 50), new Color(255, 255, 255, (byte)Game1.satbossv));
+                                    affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.satboss[i].X, Game1.satboss[i].Y, 50, 50), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.satbossv));
                                 }
                             }
                             if (Game1.ballr == 1)
@@ -1756,7 +1756,7 @@ namespace LethalOrigins
                             {
                                 if (Game1.boss < 2)
                                 {
-                                    affiche_boss.DrawString(Game1.font3, "WARNING", new Vector2(Game1.boss_arme2x, 590), new Color(255, 0, 0, (byte)Game1.boss_arme2p));
+                                    affiche_boss.DrawString(Game1.font3, "WARNING", new Vector2(Game1.boss_arme2x, 590), new Color((byte)255, (byte)0, (byte)0, (byte)Game1.boss_arme2p));
                                 }
                             }
                             affiche_boss.DrawString(Game1.font4, "BOSS LIFE", new Vector2(700, 110), Color.White);
@@ -1789,8 +1789,8 @@ namespace LethalOrigins
                             }
                             if (Game1.boss == 2)
                             {
-                                affiche_boss.Draw(Game1.txtvoile, new Rectangle(0, Game1.bossy + 50, 1280, 256), new Color(255, 255, 255, (byte)Game1.boss_voile));
-                                affiche_boss.Draw(Game1.txtexplose, new Vector2((Game1.bossx + 310), (Game1.bossy + 190)), null, new Color(255, 255, 255, (byte)Game1.boss_explose), Game1.anglee16, new Vector2(294, 298), 1.0f, SpriteEffects.None, 0.5f);
+                                affiche_boss.Draw(Game1.txtvoile, new Rectangle(0, Game1.bossy + 50, 1280, 256), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.boss_voile));
+                                affiche_boss.Draw(Game1.txtexplose, new Vector2((Game1.bossx + 310), (Game1.bossy + 190)), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.boss_explose), Game1.anglee16, new Vector2(294, 298), 1.0f, SpriteEffects.None, 0.5f);
 
                             }
                             affiche_boss.Draw(Game1.txtarmeboss3, new Rectangle(Game1.brasboss2x, (Game1.brasboss2y), 720, 160), new Color(255, 255, 255, 255));

@@ -322,7 +322,7 @@ namespace LethalOrigins
                     }
                     else
                     {
-                        affiche_choice.Draw(Game1.nuagefx, new Rectangle(Game1.stars[i].X, Game1.stars[i].Y, 1280, 512), new Color(255, 255, 255, (byte)Game1.fademenu3));
+                        affiche_choice.Draw(Game1.nuagefx, new Rectangle(Game1.stars[i].X, Game1.stars[i].Y, 1280, 512), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.fademenu3));
                     }
                 }
 
@@ -347,7 +347,7 @@ namespace LethalOrigins
                 }
 
                 affiche_choice.Draw(Game1.logo, new Rectangle(0, -80, 1280, 440), new Color(255, 255, 255, 255));
-                affiche_choice.Draw(Game1.logo_halo, new Rectangle(100, -80, 1080, 440), new Color(255, 255, 255, (byte)Game1.halovisu));
+                affiche_choice.Draw(Game1.logo_halo, new Rectangle(100, -80, 1080, 440), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.halovisu));
 
                 affiche_choice.Draw(Game1.tempo_aff3, new Rectangle(1000, 565, 45, 45), new Color(255, 255, 255, 255));
 

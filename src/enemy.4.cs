@@ -42,7 +42,7 @@ namespace LethalOrigins
                     if (Game1.explode1[i].N == 1)
                     {
                         //ondebaba
-                        affiche_enemy.Draw(Game1.txtonde, new Rectangle(Game1.explode1[i].X - 33, Game1.explode1[i].Y - 33, 312, 312), new Color(255, 255, 255, (byte)Game1.explode1[i].onde));
+                        affiche_enemy.Draw(Game1.txtonde, new Rectangle(Game1.explode1[i].X - 33, Game1.explode1[i].Y - 33, 312, 312), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.explode1[i].onde));
                         //explosion
                         if (Game1.explode1[i].type == 1)
                         {
@@ -68,7 +68,7 @@ namespace LethalOrigins
                     if (Game1.explode2[i].N == 1)
                     {
                         //ondebaba
-                        affiche_enemy.Draw(Game1.txtonde, new Rectangle(Game1.explode2[i].X - 33, Game1.explode2[i].Y - 33, 312, 312), new Color(255, 255, 255, (byte)Game1.explode2[i].onde));
+                        affiche_enemy.Draw(Game1.txtonde, new Rectangle(Game1.explode2[i].X - 33, Game1.explode2[i].Y - 33, 312, 312), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.explode2[i].onde));
                         //explosion
                         affiche_enemy.Draw(Game1.explo1[Game1.explode2[i].frame], new Rectangle(Game1.explode2[i].X, Game1.explode2[i].Y, 256, 256), new Color(255, 255, 255, 255));
                     }
@@ -79,14 +79,14 @@ namespace LethalOrigins
                         // The alpha is cast from V to byte. The cast is unchecked, so a V of 256
                         // wraps to 0 and the score vanishes rather than staying opaque. The fade
                         // should therefore keep V between 0 and 255.
-                        affiche_enemy.DrawString(Game1.font1, "" + Game1.scoreaffiche[i].S, new Vector2(Game1.scoreaffiche[i].X, Game1.scoreaffiche[i].Y), new Color(255, 255, 255, (byte)Game1.scoreaffiche[i].V));
+                        affiche_enemy.DrawString(Game1.font1, "" + Game1.scoreaffiche[i].S, new Vector2(Game1.scoreaffiche[i].X, Game1.scoreaffiche[i].Y), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.scoreaffiche[i].V));
                     }
                     if (Game1.impact[i].N == 1)
                     {
                       
                         // The spark is rotated about its point (30, 30) by the shared angle
                         // anglee16. Every active spark therefore spins in step with the others.
-                        affiche_enemy.Draw(Game1.txtimpact, new Vector2(Game1.impact[i].X + 10, Game1.impact[i].Y + 10), null, new Color(255, 255, 255, (byte)Game1.impact[i].V), Game1.anglee16, new Vector2(30, 30), 1f, SpriteEffects.None, 0.5f);
+                        affiche_enemy.Draw(Game1.txtimpact, new Vector2(Game1.impact[i].X + 10, Game1.impact[i].Y + 10), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.impact[i].V), Game1.anglee16, new Vector2(30, 30), 1f, SpriteEffects.None, 0.5f);
                     }
                     #endregion
                 }
@@ -400,17 +400,17 @@ namespace LethalOrigins
                         {
                             // tombe is used as the alpha for the ball and both glows, cast to
                             // byte. It must stay within 0 to 255 or the cast wraps.
-                            affiche_enemy.Draw(Game1.ball3d, new Rectangle((int)Game1.alien_type7[i].alienxy.X, (int)Game1.alien_type7[i].alienxy.Y, Game1.alien_type7[i].taillex, Game1.alien_type7[i].tailley), new Color(255, 255, 255, (byte)Game1.alien_type7[i].tombe));
+                            affiche_enemy.Draw(Game1.ball3d, new Rectangle((int)Game1.alien_type7[i].alienxy.X, (int)Game1.alien_type7[i].alienxy.Y, Game1.alien_type7[i].taillex, Game1.alien_type7[i].tailley), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.alien_type7[i].tombe));
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.ball3d, new Rectangle((int)Game1.alien_type7[i].alienxy.X, (int)Game1.alien_type7[i].alienxy.Y, Game1.alien_type7[i].taillex, Game1.alien_type7[i].tailley), new Color(255, 0, 0, (byte)Game1.alien_type7[i].tombe));
+                            affiche_enemy.Draw(Game1.ball3d, new Rectangle((int)Game1.alien_type7[i].alienxy.X, (int)Game1.alien_type7[i].alienxy.Y, Game1.alien_type7[i].taillex, Game1.alien_type7[i].tailley), new Color((byte)255, (byte)0, (byte)0, (byte)Game1.alien_type7[i].tombe));
                         }
                         //rond lumineux
-                        affiche_enemy.Draw(Game1.txtdynadecor1, new Vector2(Game1.alien_type7[i].alienxy.X + 32, Game1.alien_type7[i].alienxy.Y + 32), null, new Color(255, 255, 255, (byte)Game1.alien_type7[i].tombe), Game1.anglee16, new Vector2(48, 48), 1f, SpriteEffects.None, 0.5f);
+                        affiche_enemy.Draw(Game1.txtdynadecor1, new Vector2(Game1.alien_type7[i].alienxy.X + 32, Game1.alien_type7[i].alienxy.Y + 32), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.alien_type7[i].tombe), Game1.anglee16, new Vector2(48, 48), 1f, SpriteEffects.None, 0.5f);
                         // The same glow is drawn twice, turning in opposite directions, to make a
                         // counter-rotating pair.
-                        affiche_enemy.Draw(Game1.txtdynadecor1, new Vector2(Game1.alien_type7[i].alienxy.X + 32, Game1.alien_type7[i].alienxy.Y + 32), null, new Color(255, 255, 255, (byte)Game1.alien_type7[i].tombe), -Game1.anglee16, new Vector2(48, 48), 1f, SpriteEffects.None, 0.5f);
+                        affiche_enemy.Draw(Game1.txtdynadecor1, new Vector2(Game1.alien_type7[i].alienxy.X + 32, Game1.alien_type7[i].alienxy.Y + 32), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.alien_type7[i].tombe), -Game1.anglee16, new Vector2(48, 48), 1f, SpriteEffects.None, 0.5f);
 
                     }
                 }
@@ -655,7 +655,7 @@ namespace LethalOrigins
                 // The bar spans 1280 pixels, 25 pixels below the hero's Y.
                 if (Game1.barview > 10)
                 {
-                    affiche_enemy.Draw(Game1.txtbar, new Rectangle(0, (int)Game1.heroxy.Y + 25, 1280, 40), new Color(255, 255, 255, (byte)Game1.barview));
+                    affiche_enemy.Draw(Game1.txtbar, new Rectangle(0, (int)Game1.heroxy.Y + 25, 1280, 40), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.barview));
                 }
                 #endregion
                 #region//lifeball

@@ -912,18 +912,18 @@ namespace LethalOrigins
             {
 					// Flash alpha comes straight from flashview, which stays within 0 to 255, so
 					// the byte cast keeps its value.
-					affiche_weapons.Draw(Game1.flash, new Rectangle((int)Game1.heroxy.X + 80, (int)Game1.heroxy.Y + 3, 144, 80), new Color(255, 255, 255, (byte)Game1.flashview));
+					affiche_weapons.Draw(Game1.flash, new Rectangle((int)Game1.heroxy.X + 80, (int)Game1.heroxy.Y + 3, 144, 80), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.flashview));
 
                 if((Game1.levelweapon > 2) & (Game1.ship == 2))
                 {
-						affiche_weapons.Draw(Game1.flash, new Rectangle((int)Game1.satelx+10, (int)Game1.sately-27, 144, 80), new Color(255, 255, 255, (byte)Game1.flashview));
+						affiche_weapons.Draw(Game1.flash, new Rectangle((int)Game1.satelx+10, (int)Game1.sately-27, 144, 80), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.flashview));
                 }
 
             }
 
             if(Game1.levelupshow > 10)
             {
-					affiche_weapons.DrawString(Game1.font3, "LEVEL UP!", new Vector2((float)Game1.levelupshowx, (float)Game1.levelupshowy), new Color(255, 255, 255, (byte)Game1.levelupshow));
+					affiche_weapons.DrawString(Game1.font3, "LEVEL UP!", new Vector2((float)Game1.levelupshowx, (float)Game1.levelupshowy), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.levelupshow));
 
             }
 
@@ -977,7 +977,7 @@ namespace LethalOrigins
 
 					// The SHIELD ON text fades with the remaining shield value, while both shield
 					// rings stay opaque and spin in opposite directions.
-					affiche_weapons.DrawString(Game1.font3, "SHIELD ON", new Vector2((float)((int)Game1.heroxy.X - 30), (float)((int)Game1.heroxy.Y - 30)), new Color(255, 255, 255, (byte)Game1.shieldvalue));
+					affiche_weapons.DrawString(Game1.font3, "SHIELD ON", new Vector2((float)((int)Game1.heroxy.X - 30), (float)((int)Game1.heroxy.Y - 30)), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.shieldvalue));
 
 
 					affiche_weapons.Draw(Game1.shield, new Vector2((float)((int)Game1.heroxy.X + 50), (float)((int)Game1.heroxy.Y + 50)), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
@@ -1038,7 +1038,7 @@ namespace LethalOrigins
 
 					// flamev never exceeds 250, so the byte cast of the full-screen flame alpha
 					// keeps its value.
-					affiche_weapons.Draw(Game1.megaflamed, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.flamev));
+					affiche_weapons.Draw(Game1.megaflamed, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.flamev));
 
 					affiche_weapons.Draw(Game1.pentacle, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 60), null, new Color(255, 255, 255, 255), Game1.anglee16 / 4, new Vector2(320, 320), 1f, SpriteEffects.None, 0.5f);
             }
