@@ -81,8 +81,8 @@ namespace LethalOrigins
                 }
                 if (Game1.level == 1)
                 {
-                    Game1.back1 = background.Load<Texture2D>("decors\\level1\\fond1");
-                    Game1.back2 = background.Load<Texture2D>("decors\\level1\\fond2");
+                    Game1.back1 = background.Load<Texture2D>("decors\\Level1\\fond1");
+                    Game1.back2 = background.Load<Texture2D>("decors\\Level1\\fond2");
                     Game1.txtdecor1 = background.Load<Texture2D>("decors\\Level1\\sat1");
                     Game1.txtdecor2 = background.Load<Texture2D>("decors\\Level1\\sat2");
                     Game1.txtdecor3 = background.Load<Texture2D>("decors\\Level1\\osiris");
