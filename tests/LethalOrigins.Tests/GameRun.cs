@@ -1,14 +1,51 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using LethalOrigins;
+using LethalOrigins.Stubs;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Storage;
+using Xunit;
 
 namespace LethalOrigins.Tests
 {
     /// <summary>
-    /// Games made by the tests. MonoGame runs one game at a time and a disposed one leaves SDL
-    /// unusable, so no game is disposed.
+    /// Runs the real game with the controller stand-in, as the launcher does. MonoGame runs one
+    /// game at a time and a disposed one leaves SDL unusable, so no game is disposed. Game1 keeps
+    /// its state in statics: each run starts from the values they had when the tests began.
     /// </summary>
     static class GameRun
     {
+        static readonly Dictionary<FieldInfo, object> start = new Dictionary<FieldInfo, object>();
         static Game1 idle;
+
+        [ModuleInitializer]
+        internal static void TakeStartValues()
+        {
+            foreach (FieldInfo field in typeof(Game1).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!field.IsLiteral && !field.IsInitOnly)
+                    start[field] = Copy(field.GetValue(null));
+        }
+
+        static object Copy(object value)
+        {
+            return value is Array array ? array.Clone() : value;
+        }
+
+        /// <summary>
+        /// Puts Game1's statics back to their start values, in the trial version, with a new empty
+        /// save folder, and returns that folder.
+        /// </summary>
+        public static string Reset()
+        {
+            foreach (var field in start)
+                field.Key.SetValue(null, Copy(field.Value));
+            Guide.SimulateTrialMode = true;
+            StorageDevice.SaveRoot = Directory.CreateTempSubdirectory("lethalorigins-").FullName;
+            return Path.Combine(StorageDevice.SaveRoot, "LethalOrigins", "GameData.sav");
+        }
 
         /// <summary>A game that has run one frame, for parts that only need their owner and its device.</summary>
         public static Game1 Idle
@@ -22,6 +59,29 @@ namespace LethalOrigins.Tests
                 }
                 return idle;
             }
+        }
+
+        /// <summary>
+        /// Runs a new game with the script until something in eachFrame calls Exit, or the script
+        /// does; fails past maxFrames.
+        /// </summary>
+        public static void Play(string script, Action<VirtualController> eachFrame, int maxFrames = 3000)
+        {
+            var game = new Game1();
+            var pad = new VirtualController(game, script);
+            bool timedOut = false;
+            pad.EachFrame = c =>
+            {
+                eachFrame?.Invoke(c);
+                if (c.Frame >= maxFrames)
+                {
+                    timedOut = true;
+                    game.Exit();
+                }
+            };
+            game.Components.Add(pad);
+            game.Run();
+            Assert.False(timedOut, "the game did not reach the end of its script in " + maxFrames + " frames (gamestate " + Game1.gamestate + ")");
         }
     }
 }
