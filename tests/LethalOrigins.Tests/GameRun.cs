@@ -13,12 +13,14 @@ namespace LethalOrigins.Tests
 {
     /// <summary>
     /// Runs the real game with the controller stand-in, as the launcher does. MonoGame runs one
-    /// game at a time and a disposed one leaves SDL unusable, so no game is disposed. Game1 keeps
-    /// its state in statics: each run starts from the values they had when the tests began.
+    /// game at a time and a disposed one leaves SDL unusable, so no game is disposed, nor left to
+    /// the finalizer. Game1 keeps its state in statics: each run starts from the values they had
+    /// when the tests began.
     /// </summary>
     static class GameRun
     {
         static readonly Dictionary<FieldInfo, object> start = new Dictionary<FieldInfo, object>();
+        static readonly List<Game1> games = new List<Game1>();
         static Game1 idle;
 
         [ModuleInitializer]
@@ -68,11 +70,16 @@ namespace LethalOrigins.Tests
         public static void Play(string script, Action<VirtualController> eachFrame, int maxFrames = 3000)
         {
             var game = new Game1();
+            games.Add(game);
             var pad = new VirtualController(game, script);
             bool timedOut = false;
             pad.EachFrame = c =>
             {
                 eachFrame?.Invoke(c);
+                // Software rendering is slow: draw one frame in four, and every loading step,
+                // where Draw moves the game on.
+                if (c.Frame % 4 != 0 && Game1.gamestate != 40 && Game1.gamestate != 41 && Game1.gamestate != 42)
+                    game.SuppressDraw();
                 if (c.Frame >= maxFrames)
                 {
                     timedOut = true;
