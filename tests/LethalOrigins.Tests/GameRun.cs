@@ -49,6 +49,22 @@ namespace LethalOrigins.Tests
             return Path.Combine(StorageDevice.SaveRoot, "LethalOrigins", "GameData.sav");
         }
 
+        /// <summary>
+        /// Once the menu has loaded (state 0), or the main menu shows (state 2), loads the level
+        /// (or challenge) as the ship choice does, with ship 1; returns true once it plays.
+        /// </summary>
+        public static bool StartLevel(int level, int fromState = 0)
+        {
+            if (Game1.gamestate == fromState && Game1.etat_loading == 0)
+            {
+                Game1.level = level;
+                Game1.ship = 1;
+                Game1.speedship = 7;
+                Game1.gamestate = 42;
+            }
+            return Game1.gamestate == 10;
+        }
+
         /// <summary>A game that has run one frame, for parts that only need their owner and its device.</summary>
         public static Game1 Idle
         {
@@ -76,9 +92,9 @@ namespace LethalOrigins.Tests
             pad.EachFrame = c =>
             {
                 eachFrame?.Invoke(c);
-                // Software rendering is slow: draw one frame in four, and every loading step,
-                // where Draw moves the game on.
-                if (c.Frame % 4 != 0 && Game1.gamestate != 40 && Game1.gamestate != 41 && Game1.gamestate != 42)
+                // Software rendering is slow: draw one frame in four, one in thirty in play, and
+                // every loading step, where Draw moves the game on.
+                if (c.Frame % (Game1.gamestate == 10 ? 30 : 4) != 0 && Game1.gamestate != 40 && Game1.gamestate != 41 && Game1.gamestate != 42)
                     game.SuppressDraw();
                 if (c.Frame >= maxFrames)
                 {
