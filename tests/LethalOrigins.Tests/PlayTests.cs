@@ -44,6 +44,20 @@ namespace LethalOrigins.Tests
                 Game1.life = 10;
         }
 
+        /// <summary>
+        /// Starts level 1 just before its boss, with the boss's life cut to 20, and fights it
+        /// until victory.
+        /// </summary>
+        void FightTheFirstBoss(VirtualController c)
+        {
+            if (played == 0)
+                Game1.deroule = 3940;
+            if (Game1.victory == 0)
+                Fight(c);
+            if (Game1.boss == 1 && Game1.bossl > 20)
+                Game1.bossl = 20;
+        }
+
         /// <summary>Puts the ship's body on the first live alien of the first kind, if any is on screen.</summary>
         static bool RamAnAlien()
         {
@@ -132,12 +146,7 @@ namespace LethalOrigins.Tests
             int trophy = -1, levelAfter = 0;
             Level(1, c =>
             {
-                if (played == 0)
-                    Game1.deroule = 3940;
-                if (Game1.victory == 0)
-                    Fight(c);
-                if (Game1.boss == 1 && Game1.bossl > 20)
-                    Game1.bossl = 20;
+                FightTheFirstBoss(c);
                 if (Game1.victory == 1 && trophy < 0)
                 {
                     trophy = Game1.trophy_encours;
@@ -166,12 +175,7 @@ namespace LethalOrigins.Tests
             var states = new List<int>();
             Level(1, c =>
             {
-                if (played == 0)
-                    Game1.deroule = 3940;
-                if (Game1.victory == 0)
-                    Fight(c);
-                if (Game1.boss == 1 && Game1.bossl > 20)
-                    Game1.bossl = 20;
+                FightTheFirstBoss(c);
                 if (Game1.victory == 1)
                     c.Set("A", 0);
                 if (Game1.victory == 1 && Game1.pauseclavier == 0)
