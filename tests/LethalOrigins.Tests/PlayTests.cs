@@ -392,7 +392,8 @@ namespace LethalOrigins.Tests
             var cues = Directory.GetFiles(Path.Combine(src, "src"), "*.cs")
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), "(?:GetCue|PlayCue)\\(\"([^\"]+)\"").Select(m => m.Groups[1].Value))
                 .Distinct().ToList();
-            var sound = GameRun.Idle == null ? null : Game1.sound;
+            Assert.NotNull(GameRun.Idle);
+            var sound = Game1.sound;
 
             Assert.Equal(33, cues.Count);
             Assert.All(cues, name => Assert.Equal(name, sound.GetCue(name).Name));
