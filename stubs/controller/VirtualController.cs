@@ -131,7 +131,6 @@ namespace LethalOrigins.Stubs
             {
                 case Keys.Enter: code = 13; break;
                 case Keys.Escape: code = 27; break;
-                case Keys.Space: code = 32; break;
                 case Keys.Right: code = 0x4000004F; break;
                 case Keys.Left: code = 0x40000050; break;
                 case Keys.Down: code = 0x40000051; break;

@@ -316,11 +316,7 @@ namespace LethalOrigins.Tests
                         c.Game.Exit();
                         return;
                     }
-                    Game1.level = challenges.Dequeue();
-                    Game1.ship = 1;
-                    Game1.speedship = 7;
-                    Game1.etat_loading = 0;
-                    Game1.gamestate = 42;
+                    GameRun.StartLevel(challenges.Dequeue(), Game1.gamestate);
                     started = c.Frame;
                 }
             }, 15 * 1600);
