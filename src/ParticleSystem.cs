@@ -126,9 +126,9 @@ namespace LethalOrigins
         public void AddParticles(int X, int Y)
         {
             
-            // Adds at most six particles per call. When the pool runs out, the burst is cut short
-            // without any error.
-            for (int i = 0, max = 6; i < max && freeParticles.Count > 0; i++)
+            // Adds minNumParticles to maxNumParticles particles per call. When the pool runs out,
+            // the burst is cut short without any error.
+            for (int i = 0, max = Game1.RandomBetweenInt(minNumParticles, maxNumParticles + 1); i < max && freeParticles.Count > 0; i++)
             {   
                 Particle particle = freeParticles.Dequeue();
                 InitializeParticle(particle, new Vector2(X, Y));

@@ -40,7 +40,7 @@ namespace LethalOrigins
             minRotationSpeed = -MathHelper.PiOver4;
             maxRotationSpeed = MathHelper.PiOver4;
 
-            spriteBlendMode = SpriteBlendMode.Additive;
+            spriteBlendMode = SpriteBlendMode.AlphaBlend;
 
             DrawOrder = AlphaBlendDrawOrder;
         }

@@ -1,9 +1,10 @@
 // Stand-in for XNA 3.1's SpriteBlendMode and SpriteBatch.Begin(SpriteBlendMode), which MonoGame
-// replaced with BlendState: the mode the particle systems use hands on to MonoGame's BlendState.
+// replaced with BlendState: the modes the particle systems use hand on to MonoGame's BlendState.
 namespace Microsoft.Xna.Framework.Graphics
 {
     public enum SpriteBlendMode
     {
+        AlphaBlend,
         Additive,
     }
 
@@ -11,7 +12,7 @@ namespace Microsoft.Xna.Framework.Graphics
     {
         public static void Begin(this SpriteBatch spriteBatch, SpriteBlendMode blendMode)
         {
-            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Additive);
+            spriteBatch.Begin(SpriteSortMode.Deferred, blendMode == SpriteBlendMode.AlphaBlend ? BlendState.AlphaBlend : BlendState.Additive);
         }
     }
 }

@@ -366,7 +366,7 @@ namespace LethalOrigins.Tests
                 if (hitAt == 0 && Game1.life < lifeBefore)
                 {
                     hitAt = c.Frame;
-                    burst = Game1.explosion.FreeParticleCount == explosionFree - 6 && Game1.smoke.FreeParticleCount == smokeFree - 6;
+                    burst = explosionFree - Game1.explosion.FreeParticleCount is >= 20 and <= 25 && Game1.smoke.FreeParticleCount == smokeFree - 10;
                 }
                 if (hitAt == 0)
                     RamAnAlien();
