@@ -1076,16 +1076,13 @@ namespace LethalOrigins
             {
                 part[i].X = -100f;
                 part[i].Y = 200f;
-                // MyRandom.NextValue(100) returns 1..100 and the division by 400 is integer
-                // division, so each quotient is always 0 and xoff always ends up 0. For example,
-                // 100 / 400 is 0, not 0.25.
-                part[i].xoff = Game1.MyRandom.NextValue(100) / 400 * -Game1.strength + Game1.MyRandom.NextValue(100) / 400 * Game1.strength;
+                // MyRandom.NextValue(100) returns 1..100, so each quotient lies in (0, .25] and,
+                // with strength 5, xoff lies between -1.25 and 1.25.
+                part[i].xoff = Game1.MyRandom.NextValue(100) / 400f * -Game1.strength + Game1.MyRandom.NextValue(100) / 400f * Game1.strength;
                 part[i].velocity = 0.2f;
 
-                // The integer division 100/100 is 1 only when NextValue returns exactly 100, so
-                // speed is 10 for about one particle in a hundred and 0 for the rest. For example,
-                // 57/100*10 is 0.
-                part[i].speed = Game1.MyRandom.NextValue(100)/100*10;
+                // speed is a random fraction of 10, from .1 to 10. For example, 57/100f*10 is 5.7.
+                part[i].speed = Game1.MyRandom.NextValue(100)/100f*10;
 
                part[i].color = 255;
             }
@@ -1757,17 +1754,20 @@ namespace LethalOrigins
                       {
                           mStorageDevice = Microsoft.Xna.Framework.GamerServices.Guide.EndShowStorageDeviceSelector(Result);
                           // A null device means the player cancelled the selector, so the game
-                          // continues to state 2 without a device.
+                          // continues to state 2 as a guest, without a device.
                           if (mStorageDevice == null)
                           {
                               gamestate = 2;
+                              guest = 1;
                           }
 
                           // A new device gets a fresh file with the current defaults written to
-                          // it. An existing device gets the stored data read in.
+                          // it. An existing device gets the stored data read in. A failure there
+                          // sets guest back to 1.
                           if (mStorageDevice != null && mStorageDevice.IsConnected)
                           {
                               GotStorageDevice = true;
+                              guest = 0;
                               CheckSaveXBOX360();
                               if (testsave == 0)
                               {
@@ -1785,7 +1785,6 @@ namespace LethalOrigins
 
                           }
                           testhdd = 1;
-                          guest = 0;
 
                       }
                   }
@@ -1800,6 +1799,7 @@ namespace LethalOrigins
 
                   try
                   {
+                      guest = 0;
 
                       if ((mStorageDevice != null) && (mStorageDevice.IsConnected))
                       {
@@ -1818,7 +1818,6 @@ namespace LethalOrigins
                           RequestedStorage = false;
                           guest = 1;
                       }
-                      guest = 0;
 
                   }
                   catch
@@ -2019,8 +2018,7 @@ namespace LethalOrigins
 
           /// <summary>
           /// Replaces savedata with the stored XML when the file exists. If deserializing fails,
-          /// the current savedata values are kept. A missing file leaves both the values and the
-          /// container untouched.
+          /// the current savedata values are kept. A missing file leaves the values untouched.
           /// </summary>
           public static void LoadGameXBOX360()
           {
@@ -2047,9 +2045,9 @@ namespace LethalOrigins
 
 
                           fs.Close();
-                          container.Dispose();
 
                       }
+                      container.Dispose();
 
 
 
