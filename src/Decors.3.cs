@@ -1223,9 +1223,9 @@ public partial class Decors : DrawableGameComponent
         }
       }
     }
-    // anglee16 rises 0.01 per frame and wraps at 360, which takes 36,000 frames.
+    // anglee16 rises 0.01 per frame and wraps after a full turn (two pi radians).
     Game1.anglee16 += 0.01f;
-    if ((double) Game1.anglee16 > 360.0)
+    if ((double) Game1.anglee16 > MathHelper.TwoPi)
       Game1.anglee16 = 0.0f;
     base.Update(gameTime);
   }

@@ -116,27 +116,27 @@ namespace LethalOrigins
                 {
                     Game1.scorep = "0000000" + Convert.ToString(Game1.score);
                 }
-                if ((Game1.score <= 1000) & (Game1.score > 100))
+                if ((Game1.score <= 1000) & (Game1.score >= 100))
                 {
                     Game1.scorep = "000000" + Convert.ToString(Game1.score);
                 }
-                if ((Game1.score <= 10000) & (Game1.score > 1000))
+                if ((Game1.score <= 10000) & (Game1.score >= 1000))
                 {
                     Game1.scorep = "00000" + Convert.ToString(Game1.score);
                 }
-                if ((Game1.score <= 100000) & (Game1.score > 10000))
+                if ((Game1.score <= 100000) & (Game1.score >= 10000))
                 {
                     Game1.scorep = "0000" + Convert.ToString(Game1.score);
                 }
-                if ((Game1.score <= 1000000) & (Game1.score > 100000))
+                if ((Game1.score <= 1000000) & (Game1.score >= 100000))
                 {
                     Game1.scorep = "000" + Convert.ToString(Game1.score);
                 }
-                if ((Game1.score <= 10000000) & (Game1.score > 1000000))
+                if ((Game1.score <= 10000000) & (Game1.score >= 1000000))
                 {
                     Game1.scorep = "00" + Convert.ToString(Game1.score);
                 }
-                if ((Game1.score <= 100000000) & (Game1.score > 10000000))
+                if ((Game1.score < 100000000) & (Game1.score >= 10000000))
                 {
                     Game1.scorep = "0" + Convert.ToString(Game1.score);
                 }
@@ -156,27 +156,27 @@ namespace LethalOrigins
                 {
                     Game1.highscorep = "0000000" + Convert.ToString(Game1.highscore);
                 }
-                if ((Game1.highscore <= 1000) & (Game1.highscore > 100))
+                if ((Game1.highscore <= 1000) & (Game1.highscore >= 100))
                 {
                     Game1.highscorep = "000000" + Convert.ToString(Game1.highscore);
                 }
-                if ((Game1.highscore <= 10000) & (Game1.highscore > 1000))
+                if ((Game1.highscore <= 10000) & (Game1.highscore >= 1000))
                 {
                     Game1.highscorep = "00000" + Convert.ToString(Game1.highscore);
                 }
-                if ((Game1.highscore <= 100000) & (Game1.highscore > 10000))
+                if ((Game1.highscore <= 100000) & (Game1.highscore >= 10000))
                 {
                     Game1.highscorep = "0000" + Convert.ToString(Game1.highscore);
                 }
-                if ((Game1.highscore <= 1000000) & (Game1.highscore > 100000))
+                if ((Game1.highscore <= 1000000) & (Game1.highscore >= 100000))
                 {
                     Game1.highscorep = "000" + Convert.ToString(Game1.highscore);
                 }
-                if ((Game1.highscore <= 10000000) & (Game1.highscore > 1000000))
+                if ((Game1.highscore <= 10000000) & (Game1.highscore >= 1000000))
                 {
                     Game1.highscorep = "00" + Convert.ToString(Game1.highscore);
                 }
-                if ((Game1.highscore <= 100000000) & (Game1.highscore > 10000000))
+                if ((Game1.highscore < 100000000) & (Game1.highscore >= 10000000))
                 {
                     Game1.highscorep = "0" + Convert.ToString(Game1.highscore);
                 }
@@ -360,10 +360,10 @@ namespace LethalOrigins
                         Game1.startlevel = 2;
                 }
 
-                // anglee16 spins the shield and storm sprites. SpriteBatch reads it as radians,
-                // but it wraps at 360, so the reset to 0 causes a small jump.
+                // anglee16 spins the shield and storm sprites. SpriteBatch reads it as radians, so
+                // it wraps after a full turn.
                 Game1.anglee16 += 0.1f;
-                if (Game1.anglee16 > 360)
+                if (Game1.anglee16 > MathHelper.TwoPi)
                     Game1.anglee16 = 0;
             }
 
