@@ -296,7 +296,7 @@ namespace LethalOrigins
                         // screen and the veil has faded. Both counters start at 255.
                         if ((Game1.boss == 2))
                         {
-                            Game1.boss_voile -= 1;
+                            if (Game1.boss_voile > 0) { Game1.boss_voile -= 1; }
                             Game1.bossy += 2;
                             if ((Game1.bossy > 720) && (Game1.boss_voile <= 0))
                             {
@@ -1394,7 +1394,7 @@ namespace LethalOrigins
                     }
                     if ((Game1.boss == 2))
                     {
-                        Game1.boss_voile -= 1;
+                        if (Game1.boss_voile > 0) { Game1.boss_voile -= 1; }
                         Game1.brasboss2y += 3;
                         Game1.bossy += 2;
                         if ((Game1.bossy > 720) && (Game1.boss_voile <= 0))

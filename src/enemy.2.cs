@@ -28,7 +28,7 @@ namespace LethalOrigins
                     // value until a condition releases it.
                     if (Game1.deroule < 12000 && Game1.boss == 0 && Game1.bloquederoule == 0) { Game1.deroule++; }
                 }
-                if (Game1.deroule == 10) { Game1.sound.PlayCue("t1"); }
+                if (Game1.deroule == 10 && Game1.deroulep == 0) { Game1.sound.PlayCue("t1"); }
 
                 // This is the hero's body hitbox: an 80x40 box offset (40,30) from the sprite
                 // origin. heroRectangle_p publishes it to other components; the local copy is used
@@ -327,8 +327,8 @@ namespace LethalOrigins
                                     Game1.alien_type8[i].time = -(i * 250);
                                     Game1.alien_type8[i].alienxy.X = (int)Game1.GetPointOnCurve((float)Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).X;
                                     Game1.alien_type8[i].alienxy.Y = (int)Game1.GetPointOnCurve((float)Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).Y;
-                                    Game1.alien_type2[i].score = 1500;
-                                    Game1.alien_type2[i].stamina = 6;
+                                    Game1.alien_type8[i].score = 1500;
+                                    Game1.alien_type8[i].stamina = 6;
                                 }
                             }
                         }
@@ -393,7 +393,7 @@ namespace LethalOrigins
                         // Level 4: the quake runs from 881 to 930. Outside that window the rumble
                         // offsets are zeroed every update. vibration is set here, and the gamepad
                         // is shaken at the end of the update while it is positive.
-                        if (Game1.deroule == 881) { Game1.sound.PlayCue("fx1"); }
+                        if (Game1.deroule == 881 && Game1.deroulep == 0) { Game1.sound.PlayCue("fx1"); }
                         if (Game1.deroule > 881 && Game1.deroule < 930) {
                             Game1.vibration = 10; Game1.rumble = Game1.MyRandom.NextValue(25); Game1.rumble2 = Game1.MyRandom.NextValue(10);
                             if (Game1.MyRandom.NextValue(10) == 2) { Game1.smoke.AddParticles(Game1.MyRandom.NextValue(1200), 650);
@@ -1203,9 +1203,8 @@ namespace LethalOrigins
                             }
                             
                         }
-                        // This bounds check runs for every slot, active or not, using the slot's
-                        // last position.
-                        if (Game1.alien_type1[i].alienxy.X < -100 || Game1.alien_type1[i].alienxy.X > 1350 || Game1.alien_type1[i].alienxy.Y > 720 || Game1.alien_type1[i].alienxy.Y < -150)
+                        // This bounds check frees a live alien that has left the screen.
+                        if (Game1.alien_type1[i].N == 1 && (Game1.alien_type1[i].alienxy.X < -100 || Game1.alien_type1[i].alienxy.X > 1350 || Game1.alien_type1[i].alienxy.Y > 720 || Game1.alien_type1[i].alienxy.Y < -150))
                         {
                             Game1.alien_type1[i].N = 0; if (Game1.alien1nbmax > 0) { Game1.alien1nbmax--; }
                         }
@@ -1274,9 +1273,8 @@ namespace LethalOrigins
                             if (heroRectangle.Intersects(temporectangle) && Game1.touche_temp == 0 && Game1.shieldvalue <= 0 && Game1.gameover == 0 && Game1.victory == 0 && Game1.shieldtoucheheros == 0)
                             {
                                 // In Kill'em All (29), a circle alien survives ramming the hero.
-                                // Elsewhere it is removed on contact.
-                                if (Game1.level != 29) { Game1.alien_type2[i].N = 0; }
-                                if (Game1.alien2nbmax > 0) { Game1.alien2nbmax--; }
+                                // Elsewhere it is removed on contact and no longer counted.
+                                if (Game1.level != 29) { Game1.alien_type2[i].N = 0; if (Game1.alien2nbmax > 0) { Game1.alien2nbmax--; } }
                                 toucheheros((int)Game1.alien_type2[i].alienxy.X, (int)Game1.alien_type2[i].alienxy.Y);
                             }
                         }
