@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LethalOrigins.Tests
 {
-    /// <summary>Jobs 1-7: title, profile and save, main menu, awards, challenges, quit, ship choice.</summary>
+    /// <summary>Title, profile and save, main menu, awards, challenges, quit, ship choice.</summary>
     public class MenuTests
     {
         /// <summary>Skips the logo, then Start on "press start": the main menu by frame 70.</summary>

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace LethalOrigins.Tests
 {
-    /// <summary>Jobs 8-15: play, boss and victory, levels, pause, game over, challenges, trophies, effects.</summary>
+    /// <summary>Play, boss and victory, levels, pause, game over, challenges, trophies, effects.</summary>
     public class PlayTests
     {
         const string ToMenu = "5 Start\n+60 Start\n";

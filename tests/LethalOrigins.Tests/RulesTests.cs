@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LethalOrigins.Tests
 {
-    /// <summary>The rules the jobs rest on that need no game loop.</summary>
+    /// <summary>The rules the game rests on that need no game loop.</summary>
     public class RulesTests
     {
         [Fact]
