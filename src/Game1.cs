@@ -150,7 +150,7 @@ namespace LethalOrigins
         public static Texture2D challenge_hud;
         public static Texture2D challenge_lock;
         public static Texture2D challenge_selec;
-        public static Texture2D titi;
+        public static Texture2D challenge_win;
         public static Texture2D trophy_hud;
         public static Texture2D shadow;
         public static Texture2D trophy_texture;
@@ -268,7 +268,7 @@ namespace LethalOrigins
         public static Texture2D satel;
         public static Texture2D shield;
         public static Texture2D shield2;
-        public static Texture2D haleb;
+        public static Texture2D satel2;
         public static Texture2D megabomb1;
         public static Texture2D megabomb2a;
         public static Texture2D megabomb2b;
@@ -688,14 +688,14 @@ namespace LethalOrigins
         public static int mega1x = 0;
         public static int mega1y = 0;
         public static int touche_temp = 0;
-        public static int temp1 = 0;
-        public static int temp2 = 0;
-        public static int temp3 = 0;
-        public static int temp4 = 0;
-        public static int temp5 = 0;
-        public static int tempy = 550;
+        public static int credit1x = 0;
+        public static int credit2x = 0;
+        public static int credit3x = 0;
+        public static int credit4x = 0;
+        public static int credit5x = 0;
+        public static int credity = 550;
         public static float angleshield = 0f;
-        public static int temps = 0;
+        public static int credits_sens = 0;
         public static int warning_type = 0;
         public static int[] boost2 = new int[4];
         public static int[] vagueheros = new int[4];
@@ -1267,15 +1267,15 @@ namespace LethalOrigins
             scrol_levelp = 0;
 
             logomenu = 0;
-            temp1 = 0;
-            temp2 = 0;
-            temp3 = 0;
-            temp4 = 0;
-            temp5 = 0;
+            credit1x = 0;
+            credit2x = 0;
+            credit3x = 0;
+            credit4x = 0;
+            credit5x = 0;
             fondmenuy = 720;
-            temps = 0;
-            // This resets tempy to 530, while its field starts at 550.
-            tempy = 530;
+            credits_sens = 0;
+            // This resets credity to 530, while its field starts at 550.
+            credity = 530;
 
             decor_element1 = 1300;
             decor_element1p = 0;
@@ -2122,7 +2122,7 @@ namespace LethalOrigins
           public static int score = 0;
           public static int highscore = 0;
          
-          #region externxe4
+          #region Pixel collision
 
 
           //

@@ -592,7 +592,7 @@ namespace LethalOrigins
                     }
 
 
-                    // The banner is centred in a width of temp1 + 1280. Levels 1 to 5 use
+                    // The banner is centred in a width of credit1x + 1280. Levels 1 to 5 use
                     // level_text entries 2 to 6. Challenges use level - 19, so level 20 shows
                     // "CHALLENGE 1" with challenge_text[1].
                     if (Game1.startlevel == 0 || Game1.startlevel == 1)
@@ -601,52 +601,52 @@ namespace LethalOrigins
 
                         if (Game1.level == 1)
                         {
-                            affiche_heros.DrawString(Game1.font6, "LEVEL 1", new Vector2(((Game1.temp1 + 1280) - Game1.font6.MeasureString("LEVEL 1").X) / 2,
+                            affiche_heros.DrawString(Game1.font6, "LEVEL 1", new Vector2(((Game1.credit1x + 1280) - Game1.font6.MeasureString("LEVEL 1").X) / 2,
                                 260), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
-                            affiche_heros.DrawString(Game1.font3, Game1.level_text[2], new Vector2(((Game1.temp1 + 1280) - Game1.font3.MeasureString(Game1.level_text[2]).X) / 2,
+                            affiche_heros.DrawString(Game1.font3, Game1.level_text[2], new Vector2(((Game1.credit1x + 1280) - Game1.font3.MeasureString(Game1.level_text[2]).X) / 2,
                                 360), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
                         }
                         if (Game1.level == 2)
                         {
-                            affiche_heros.DrawString(Game1.font6, "LEVEL 2", new Vector2(((Game1.temp1 + 1280) - Game1.font6.MeasureString("LEVEL 2").X) / 2,
+                            affiche_heros.DrawString(Game1.font6, "LEVEL 2", new Vector2(((Game1.credit1x + 1280) - Game1.font6.MeasureString("LEVEL 2").X) / 2,
                                 260), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
-                            affiche_heros.DrawString(Game1.font3, Game1.level_text[3], new Vector2(((Game1.temp1 + 1280) - Game1.font3.MeasureString(Game1.level_text[3]).X) / 2,
+                            affiche_heros.DrawString(Game1.font3, Game1.level_text[3], new Vector2(((Game1.credit1x + 1280) - Game1.font3.MeasureString(Game1.level_text[3]).X) / 2,
                                 360), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
 
                         }
 
                         if (Game1.level == 3)
                         {
-                            affiche_heros.DrawString(Game1.font6, "LEVEL 3", new Vector2(((Game1.temp1 + 1280) - Game1.font6.MeasureString("LEVEL 3").X) / 2,
+                            affiche_heros.DrawString(Game1.font6, "LEVEL 3", new Vector2(((Game1.credit1x + 1280) - Game1.font6.MeasureString("LEVEL 3").X) / 2,
                                 260), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
-                            affiche_heros.DrawString(Game1.font3, Game1.level_text[4], new Vector2(((Game1.temp1 + 1280) - Game1.font3.MeasureString(Game1.level_text[4]).X) / 2,
+                            affiche_heros.DrawString(Game1.font3, Game1.level_text[4], new Vector2(((Game1.credit1x + 1280) - Game1.font3.MeasureString(Game1.level_text[4]).X) / 2,
                                 360), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
 
                         }
 
                         if (Game1.level == 4)
                         {
-                            affiche_heros.DrawString(Game1.font6, "LEVEL 4", new Vector2(((Game1.temp1 + 1280) - Game1.font6.MeasureString("LEVEL 4").X) / 2,
+                            affiche_heros.DrawString(Game1.font6, "LEVEL 4", new Vector2(((Game1.credit1x + 1280) - Game1.font6.MeasureString("LEVEL 4").X) / 2,
                                 260), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
-                            affiche_heros.DrawString(Game1.font3, Game1.level_text[5], new Vector2(((Game1.temp1 + 1280) - Game1.font3.MeasureString(Game1.level_text[5]).X) / 2,
+                            affiche_heros.DrawString(Game1.font3, Game1.level_text[5], new Vector2(((Game1.credit1x + 1280) - Game1.font3.MeasureString(Game1.level_text[5]).X) / 2,
                                 360), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
 
                         }
 
                         if (Game1.level == 5)
                         {
-                            affiche_heros.DrawString(Game1.font6, "LEVEL 5", new Vector2(((Game1.temp1 + 1280) - Game1.font6.MeasureString("LEVEL 5").X) / 2,
+                            affiche_heros.DrawString(Game1.font6, "LEVEL 5", new Vector2(((Game1.credit1x + 1280) - Game1.font6.MeasureString("LEVEL 5").X) / 2,
                                 260), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
-                            affiche_heros.DrawString(Game1.font3, Game1.level_text[6], new Vector2(((Game1.temp1 + 1280) - Game1.font3.MeasureString(Game1.level_text[6]).X) / 2,
+                            affiche_heros.DrawString(Game1.font3, Game1.level_text[6], new Vector2(((Game1.credit1x + 1280) - Game1.font3.MeasureString(Game1.level_text[6]).X) / 2,
                                 360), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
 
                         }
 
                         if (Game1.level >= 20)
                         {
-                            affiche_heros.DrawString(Game1.font6, "CHALLENGE " + (Game1.level - 19), new Vector2(((Game1.temp1 + 1280) - Game1.font6.MeasureString("CHALLENGE " + (Game1.level - 19)).X) / 2,
+                            affiche_heros.DrawString(Game1.font6, "CHALLENGE " + (Game1.level - 19), new Vector2(((Game1.credit1x + 1280) - Game1.font6.MeasureString("CHALLENGE " + (Game1.level - 19)).X) / 2,
                                 260), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
-                            affiche_heros.DrawString(Game1.font3, Game1.challenge_text[Game1.level - 19], new Vector2(((Game1.temp1 + 1280) - Game1.font3.MeasureString(Game1.challenge_text[Game1.level - 19]).X) / 2,
+                            affiche_heros.DrawString(Game1.font3, Game1.challenge_text[Game1.level - 19], new Vector2(((Game1.credit1x + 1280) - Game1.font3.MeasureString(Game1.challenge_text[Game1.level - 19]).X) / 2,
                                 360), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewlevel));
 
                         }
@@ -668,7 +668,7 @@ namespace LethalOrigins
                 affiche_heros.DrawString(Game1.font3, Game1.gameover_text ?? "", new Vector2(340f, 396f), Color.White);
                 
                 if (Game1.level > 19)
-                    affiche_heros.DrawString(Game1.font3, Game1.failed, new Vector2(((Game1.temp1 + 1280) - Game1.font3.MeasureString(Game1.failed).X) / 2,210), Color.White);
+                    affiche_heros.DrawString(Game1.font3, Game1.failed, new Vector2(((Game1.credit1x + 1280) - Game1.font3.MeasureString(Game1.failed).X) / 2,210), Color.White);
 
 
                 affiche_heros.End();

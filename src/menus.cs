@@ -98,7 +98,7 @@ namespace LethalOrigins
 				Game1.trophy_hud = m_content.Load<Texture2D>("Hud\\trophy"); 
 				Game1.trophygood = m_content.Load<Texture2D>("Sprites\\trophy\\trophyg"); 
 				Game1.trophybad = m_content.Load<Texture2D>("Sprites\\trophy\\trophyb"); 
-				Game1.titi = m_content.Load<Texture2D>("Sprites\\trophy\\win"); 
+				Game1.challenge_win = m_content.Load<Texture2D>("Sprites\\trophy\\win"); 
 				Game1.challenge_lock = m_content.Load<Texture2D>("Sprites\\trophy\\locked"); 
 				Game1.challenge_hud = m_content.Load<Texture2D>("Sprites\\trophy\\chal"); 
 				Game1.challenge_selec = m_content.Load<Texture2D>("Sprites\\trophy\\selec"); 
@@ -129,7 +129,7 @@ namespace LethalOrigins
 				Game1.megabomb2c = m_content.Load<Texture2D>("Sprites\\weapons\\strike3"); 
 				Game1.txt_voile = m_content.Load<Texture2D>("Sprites\\weapons\\black"); 
 				Game1.satel = m_content.Load<Texture2D>("Sprites\\weapons\\sat"); 
-				Game1.haleb = m_content.Load<Texture2D>("Sprites\\weapons\\sat2"); 
+				Game1.satel2 = m_content.Load<Texture2D>("Sprites\\weapons\\sat2"); 
 				Game1.txtimpact = m_content.Load<Texture2D>("Sprites\\Effect\\impact"); 
 				Game1.shadow = m_content.Load<Texture2D>("Sprites\\Effect\\shadow"); 
 				Game1.tiralien1 = m_content.Load<Texture2D>("Sprites\\Aliens\\tiralien1"); 
@@ -507,61 +507,61 @@ namespace LethalOrigins
 					
 					// on affiche les credits
 					
-					if (Game1.temps == 0)
+					if (Game1.credits_sens == 0)
 					{
-						if (Game1.temp1 < 1300)
+						if (Game1.credit1x < 1300)
 						{
-							Game1.temp1 = Game1.temp1 + 40;
+							Game1.credit1x = Game1.credit1x + 40;
 						}
-						if (Game1.temp2 > -1300)
+						if (Game1.credit2x > -1300)
 						{
-							Game1.temp2 = Game1.temp2 - 40;
+							Game1.credit2x = Game1.credit2x - 40;
 						}
-						if (Game1.temp3 < 1300)
+						if (Game1.credit3x < 1300)
 						{
-							Game1.temp3 = Game1.temp3 + 40;
+							Game1.credit3x = Game1.credit3x + 40;
 						}
-						if (Game1.temp4 > -1300)
+						if (Game1.credit4x > -1300)
 						{
-							Game1.temp4 = Game1.temp4 - 40;
+							Game1.credit4x = Game1.credit4x - 40;
 						}
-						if (Game1.temp5 < 1300)
+						if (Game1.credit5x < 1300)
 						{
-							Game1.temp5 = Game1.temp5 + 40;
+							Game1.credit5x = Game1.credit5x + 40;
 						}
 					}
 					else
 					{
 						// On the way back, the row offsets stop at the first value at or past 0.
 						// Starting from a multiple of 40, such as 1320, they land exactly on 0.
-						if (Game1.temp1 > 0)
+						if (Game1.credit1x > 0)
 						{
-							Game1.temp1 = Game1.temp1 - 40;
+							Game1.credit1x = Game1.credit1x - 40;
 						}
-						if (Game1.temp2 < 0)
+						if (Game1.credit2x < 0)
 						{
-							Game1.temp2 = Game1.temp2 + 40;
+							Game1.credit2x = Game1.credit2x + 40;
 						}
-						if (Game1.temp3 > 0)
+						if (Game1.credit3x > 0)
 						{
-							Game1.temp3 = Game1.temp3 - 40;
+							Game1.credit3x = Game1.credit3x - 40;
 						}
-						if (Game1.temp4 < 0)
+						if (Game1.credit4x < 0)
 						{
-							Game1.temp4 = Game1.temp4 + 40;
+							Game1.credit4x = Game1.credit4x + 40;
 						}
-						if (Game1.temp5 > 0)
+						if (Game1.credit5x > 0)
 						{
-							Game1.temp5 = Game1.temp5 - 40;
+							Game1.credit5x = Game1.credit5x - 40;
 						}
 					}
 					
-					// Only temp1 is checked to switch direction. The other rows move at the same
+					// Only credit1x is checked to switch direction. The other rows move at the same
 					// rate, so they are assumed to start level with it.
-					if (Game1.temps == 0 && Game1.temp1 >= 1300)
+					if (Game1.credits_sens == 0 && Game1.credit1x >= 1300)
 					{
-						Game1.temps = 1;
-						Game1.tempy = 550;
+						Game1.credits_sens = 1;
+						Game1.credity = 550;
 					}
 					
 					if (Game1.logomenu > -50)
@@ -1452,11 +1452,11 @@ namespace LethalOrigins
 					// Each credit row is centred by (offset + 1280 − text width) / 2. With an
 					// offset of 0, a 400-wide line lands at x 440. With 1300, it lands at 1090,
 					// off to the right. Negative offsets push rows off to the left.
-					affiche_menu.DrawString(Game1.font4, "a game by Example Studio productions" , new Vector2((Game1.temp1 + 1280 - Game1.font4.MeasureString("a game by Example Studio productions").X)/2, Game1.tempy), Color.White);
-					affiche_menu.DrawString(Game1.font4, "code and engine by Alex Martin" , new Vector2((Game1.temp2 + 1280 - Game1.font4.MeasureString("code and engine by Alex Martin").X)/2, Game1.tempy + 20), Color.White);
-					affiche_menu.DrawString(Game1.font4, "graphics by Sam Lefevre and Chris Moreau" , new Vector2((Game1.temp3 + 1280 - Game1.font4.MeasureString("graphics by Sam Lefevre and Chris Moreau").X)/2, Game1.tempy + 40), Color.White);
-					affiche_menu.DrawString(Game1.font4, "Additional graphics by Alex Martin" , new Vector2((Game1.temp4 + 1280 - Game1.font4.MeasureString("Additional graphics by Alex Martin").X)/2, Game1.tempy + 60), Color.White);
-					affiche_menu.DrawString(Game1.font4, "Musics by Chris Moreau and Alex Martin" , new Vector2((Game1.temp5 + 1280 - Game1.font4.MeasureString("Musics by Chris Moreau and Alex Martin").X)/2, Game1.tempy + 80), Color.White);
+					affiche_menu.DrawString(Game1.font4, "a game by Example Studio productions" , new Vector2((Game1.credit1x + 1280 - Game1.font4.MeasureString("a game by Example Studio productions").X)/2, Game1.credity), Color.White);
+					affiche_menu.DrawString(Game1.font4, "code and engine by Alex Martin" , new Vector2((Game1.credit2x + 1280 - Game1.font4.MeasureString("code and engine by Alex Martin").X)/2, Game1.credity + 20), Color.White);
+					affiche_menu.DrawString(Game1.font4, "graphics by Sam Lefevre and Chris Moreau" , new Vector2((Game1.credit3x + 1280 - Game1.font4.MeasureString("graphics by Sam Lefevre and Chris Moreau").X)/2, Game1.credity + 40), Color.White);
+					affiche_menu.DrawString(Game1.font4, "Additional graphics by Alex Martin" , new Vector2((Game1.credit4x + 1280 - Game1.font4.MeasureString("Additional graphics by Alex Martin").X)/2, Game1.credity + 60), Color.White);
+					affiche_menu.DrawString(Game1.font4, "Musics by Chris Moreau and Alex Martin" , new Vector2((Game1.credit5x + 1280 - Game1.font4.MeasureString("Musics by Chris Moreau and Alex Martin").X)/2, Game1.credity + 80), Color.White);
 					// The save warning appears only in state 2 and uses the same three conditions
 					// that allow Back to reload the menu.
 					if (Game1.guest == 1 || Game1.testhdd == 0 || Game1.valide_gamer == 0) 
@@ -1604,7 +1604,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge2 == "17789520aaff0")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(195, 342, 60, 56), new Rectangle(60, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(125, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(125, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1613,7 +1613,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge3 == "1aff757890312")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(265, 342, 60, 56), new Rectangle(120, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(195, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(195, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1622,7 +1622,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge4 == "2af0zrxxxty57")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(335, 342, 60, 56), new Rectangle(180, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(265, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(265, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1631,7 +1631,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge5 == "zzzaaqe021174")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(405, 342, 60, 56), new Rectangle(240, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(335, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(335, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1640,7 +1640,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge6 == "8796s304ssaqx")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(475, 342, 60, 56), new Rectangle(300, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(405, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(405, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1649,7 +1649,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge7 == "8970035azafmp")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(545, 342, 60, 56), new Rectangle(360, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(475, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(475, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1658,7 +1658,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge8 == "255ff255ff75a")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(615, 342, 60, 56), new Rectangle(420, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(545, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(545, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1667,7 +1667,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge9 == "azfbfmareva00")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(685, 342, 60, 56), new Rectangle(480, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(615, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(615, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1676,7 +1676,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge10 == "aaak47128mmm0")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(755, 342, 60, 56), new Rectangle(540, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(685, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(685, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1685,7 +1685,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge11 == "ragnaki007ax0")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(825, 342, 60, 56), new Rectangle(600, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(755, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(755, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1694,7 +1694,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge12 == "712azer00fhl0")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(895, 342, 60, 56), new Rectangle(660, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(825, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(825, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1703,7 +1703,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge13 == "bijou84atx120")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(965, 342, 60, 56), new Rectangle(720, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(895, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(895, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1712,7 +1712,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge14 == "118a025ff6390")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(1035, 342, 60, 56), new Rectangle(780, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(965, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(965, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1721,7 +1721,7 @@ namespace LethalOrigins
 							if (Game1.savedata.challenge15 == "poufxza124820")
 							{
 								affiche_menu.Draw(Game1.challenge_texture[0], new Rectangle(1105, 342, 60, 56), new Rectangle(840, 0, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
-								affiche_menu.Draw(Game1.titi, new Rectangle(1035, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(1035, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							else
 							{
@@ -1730,7 +1730,7 @@ namespace LethalOrigins
 							
 							if (Game1.savedata.trophy7 == "pa89xaxazbvc1578")
 							{
-								affiche_menu.Draw(Game1.titi, new Rectangle(1105, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
+								affiche_menu.Draw(Game1.challenge_win, new Rectangle(1105, 342, 60, 56), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.affiche_challengev));
 							}
 							
 							// challenge_text is filled from index 1, so the slot index is shifted

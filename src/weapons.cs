@@ -999,8 +999,8 @@ namespace LethalOrigins
             if((Game1.levelweapon > 3) & (Game1.ship == 1))
             {
 
-					// haleb is drawn at the exact spot where tir5 shots are spawned on ship 1.
-					affiche_weapons.Draw(Game1.haleb, new Rectangle((int)Game1.heroxy.X + 90, (int)Game1.heroxy.Y - 27, 90, 150), new Color(255, 255, 255, 255));
+					// satel2 is drawn at the exact spot where tir5 shots are spawned on ship 1.
+					affiche_weapons.Draw(Game1.satel2, new Rectangle((int)Game1.heroxy.X + 90, (int)Game1.heroxy.Y - 27, 90, 150), new Color(255, 255, 255, 255));
 
             }
 
