@@ -50,21 +50,21 @@ namespace LethalOrigins
                         // screen stays covered while scrolling1 runs from 0 down to -2560. For
                         // example, at -2000 the second panel spans -720..560 and the third spans
                         // 560..1840.
-                        affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
                         // back2 sits between two copies of back1, so the strip begins and ends on
                         // the same picture. That lets the scroll value jump back to 0 without a
                         // visible seam.
-                        affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                         //fond1
-                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling3, -60, 815, 827), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, -60, 815, 827), new Color(255, 255, 255, 255));
                         //fond 2
-                        affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling2, -130, 1500, 800), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, -130, 1500, 800), new Color(255, 255, 255, 255));
                         // The two 1500-wide pieces cover 3000 pixels, so scrolling2 can reach
                         // -1720 before the right edge of the second piece enters the screen at
                         // 1280.
-                        affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling2 + 1500, -130, 1500, 800), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling2 + 1500, -130, 1500, 800), new Color(255, 255, 255, 255));
 
 
                         //etoiles
@@ -128,17 +128,17 @@ namespace LethalOrigins
                         {
 
                             // These panels are drawn after the first stack, so they cover it.
-                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle((int)Game1.scrolling7, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle((int)Game1.scrolling7 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle(Game1.scrolling7, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
                             // The two txtdynadecor1 pillars are 428 wide and placed 1480 and 1980
                             // pixels from the scroll origin, over the txtdecor8 panel.
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.scrolling7 + 1480, 0, 428, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.scrolling7 + 1980, 0, 428, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7 + 1480, 0, 428, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7 + 1980, 0, 428, 720), new Color(255, 255, 255, 255));
                         }
                         else
                         {
-                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle((int)Game1.scrolling7, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle((int)Game1.scrolling7 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                             // The spotlights rotate around an origin of (200, 1400), near the
                             // bottom of a tall beam texture, so the beam swings from its base. The
@@ -148,8 +148,8 @@ namespace LethalOrigins
 
                             // In the locked scene the pillars take their own positions from
                             // scrolling7d and scrolling7d2, so they move apart from the backdrop.
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.scrolling7d, 0, 428, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.scrolling7d2, 0, 428, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7d, 0, 428, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7d2, 0, 428, 720), new Color(255, 255, 255, 255));
                         }
                     }
                 }
@@ -191,20 +191,20 @@ namespace LethalOrigins
                     {
                         if (Game1.effet_level == 0)
                         {
-                            affiche_decor.Draw(Game1.txtdecor4, new Rectangle(0, (int)Game1.scrolling5, 900, 900), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor4, new Rectangle(0, Game1.scrolling5, 900, 900), new Color(255, 255, 255, 255));
                         }
                         if (Game1.effet_level == 1)
                         {
-                            affiche_decor.Draw(Game1.txtdecor5, new Rectangle(150, (int)Game1.scrolling5, 760, 696), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor5, new Rectangle(150, Game1.scrolling5, 760, 696), new Color(255, 255, 255, 255));
                         }
                         if (Game1.effet_level == 2)
                         {
-                            affiche_decor.Draw(Game1.txtdecor6, new Rectangle(300, (int)Game1.scrolling5, 760, 760), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor6, new Rectangle(300, Game1.scrolling5, 760, 760), new Color(255, 255, 255, 255));
                         }
                     }
 
                     // fond 1:
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(400 + Game1.tempor, (int)Game1.scrolling2, 1280, 1228), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(400 + Game1.tempor, Game1.scrolling2, 1280, 1228), new Color(255, 255, 255, 255));
 
              
                     // The boss and its shots are drawn only while boss_etat is 2 and boss is 1 or
@@ -227,7 +227,7 @@ namespace LethalOrigins
                             if (Game1.missile_boss[iter].N == 1)
                             {
                                 // s is used as the missile width and tx as its height.
-                                affiche_decor.Draw(Game1.txtarmeboss, new Rectangle(Game1.missile_boss[iter].X, (int)Game1.missile_boss[iter].Y, Game1.missile_boss[iter].s, Game1.missile_boss[iter].tx), new Color(255, 255, 255, 255));
+                                affiche_decor.Draw(Game1.txtarmeboss, new Rectangle(Game1.missile_boss[iter].X, Game1.missile_boss[iter].Y, Game1.missile_boss[iter].s, Game1.missile_boss[iter].tx), new Color(255, 255, 255, 255));
                             }
                         }
                     }
@@ -274,14 +274,14 @@ namespace LethalOrigins
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(0, (int)Game1.scrolling3, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(0, Game1.scrolling3, 1280, 720), new Color(255, 255, 255, 255));
                     // Two 720-high copies stacked vertically let scrolling3 run from 0 to -720
                     // with the screen always covered.
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(0, (int)Game1.scrolling3 + 720, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(0, Game1.scrolling3 + 720, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(0, (int)Game1.scrolling4, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(0, (int)Game1.scrolling4 + 720, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(0, Game1.scrolling4, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(0, Game1.scrolling4 + 720, 1280, 720), new Color(255, 255, 255, 255));
 
                 }
 
@@ -291,32 +291,32 @@ namespace LethalOrigins
                 if (Game1.level == 3 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color((byte)Game1.orage, (byte)Game1.orage, (byte)Game1.orage, (byte)255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color((byte)Game1.orage, (byte)Game1.orage, (byte)Game1.orage, (byte)255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color((byte)Game1.orage, (byte)Game1.orage, (byte)Game1.orage, (byte)255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color((byte)Game1.orage, (byte)Game1.orage, (byte)Game1.orage, (byte)255));
 
                     // The lightning overlay is drawn only above 50 alpha, so faint flashes that
                     // would barely show are skipped.
                     if (Game1.orage_eclairV > 50)
                     {
-                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.orage_eclairV));
-                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.orage_eclairV));
+                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.orage_eclairV));
+                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.orage_eclairV));
                     }
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling4, 0, 1280, 484), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling4 + 1280, 0, 1280, 484), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4, 0, 1280, 484), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4 + 1280, 0, 1280, 484), new Color(255, 255, 255, 255));
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2, -150, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2 + 1280, -150, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, -150, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, -150, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     // parallaxe
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo1x, Game1.projo1y), null, new Color(255, 255, 255, 95), Game1.angleprojo, new Vector2(200, 1400), 1f, SpriteEffects.None, 0.5f);
 
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle((int)Game1.scrolling6, 300, 1280, 304), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle((int)Game1.scrolling6 + 1280, 300, 1280, 304), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling6, 300, 1280, 304), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling6 + 1280, 300, 1280, 304), new Color(255, 255, 255, 255));
 
 
 
@@ -325,35 +325,35 @@ namespace LethalOrigins
 
                     if (Game1.tempete_on == 0)
                     {
-                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
                     }
                     else
                     {
 
                         if (Game1.tempete_alea == 1)
                         {
-                            affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
                         }
                         if (Game1.tempete_alea == 2)
                         {
-                            affiche_decor.Draw(Game1.txtdecor9, new Rectangle((int)Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor9, new Rectangle((int)Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor9, new Rectangle(Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor9, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
                         }
 
                         if (Game1.tempete_alea == 3)
                         {
-                            affiche_decor.Draw(Game1.txtdecor10, new Rectangle((int)Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor10, new Rectangle((int)Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor10, new Rectangle(Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor10, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
                         }
 
                     }
 
 
                     //fond 5
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
 
@@ -361,8 +361,8 @@ namespace LethalOrigins
                     //parralaxe 2
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo2x, Game1.projo2y), null, new Color(255, 255, 255, 55), -Game1.angleprojo, new Vector2(200, 1400), 0.5f, SpriteEffects.None, 0.5f);
 
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle((int)Game1.scrolling7, 480, 1280, 240), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle((int)Game1.scrolling7 + 1280, 480, 1280, 240), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling7, 480, 1280, 240), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling7 + 1280, 480, 1280, 240), new Color(255, 255, 255, 255));
 
               
 
@@ -386,29 +386,29 @@ namespace LethalOrigins
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle((int)Game1.scrolling2, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle((int)Game1.scrolling2 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling3, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling3 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 4
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling4, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling4 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 5
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling5, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling5 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling5, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling5 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
                     // This three-panel strip repeats the 0..2560 coverage pattern of level 1, with
                     // txtdecor1 at both ends.
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling5 + 2560, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling5 + 2560, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
 
 
 
@@ -424,7 +424,7 @@ namespace LethalOrigins
                         {
                             // tx is used for both width and height, so tombs are always square. V
                             // is their alpha and must stay between 0 and 255.
-                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle((int)Game1.tempete[iter].X, (int)Game1.tempete[iter].Y, (int)Game1.tempete[iter].tx, (int)Game1.tempete[iter].tx), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.tempete[iter].V));
+                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle(Game1.tempete[iter].X, Game1.tempete[iter].Y, Game1.tempete[iter].tx, Game1.tempete[iter].tx), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.tempete[iter].V));
 
                         }
 
@@ -432,8 +432,8 @@ namespace LethalOrigins
 
 
                     //fond 7
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle((int)Game1.scrolling6, 608 - Game1.tempor, 1280, 122), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle((int)Game1.scrolling6 + 1280, 608 - Game1.tempor, 1280, 122), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling6, 608 - Game1.tempor, 1280, 122), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling6 + 1280, 608 - Game1.tempor, 1280, 122), new Color(255, 255, 255, 255));
 
 
                     //fond 8
@@ -444,8 +444,8 @@ namespace LethalOrigins
                     /* fond runner 1*/
 
                     //fond 9
-                    affiche_decor.Draw(Game1.txtdecor8, new Rectangle((int)Game1.scrolling7, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor8, new Rectangle((int)Game1.scrolling7 + 1280, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     //tomb 10
@@ -453,7 +453,7 @@ namespace LethalOrigins
                     {
                         if (Game1.tempete[iter].N == 1)
                         {
-                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle((int)Game1.tempete[iter].X, (int)Game1.tempete[iter].Y, (int)Game1.tempete[iter].tx, (int)Game1.tempete[iter].tx), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.tempete[iter].V));
+                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle(Game1.tempete[iter].X, Game1.tempete[iter].Y, Game1.tempete[iter].tx, Game1.tempete[iter].tx), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.tempete[iter].V));
 
                         }
 
@@ -472,8 +472,8 @@ namespace LethalOrigins
 
 
                         //fond 11
-                        affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle((int)Game1.scrolling7, (508 + Game1.rumble2), 1280, 212), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.varilava));
-                        affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle((int)Game1.scrolling7 + 1280, (508 + Game1.rumble2), 1280, 212), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.varilava));
+                        affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle(Game1.scrolling7, (508 + Game1.rumble2), 1280, 212), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.varilava));
+                        affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle(Game1.scrolling7 + 1280, (508 + Game1.rumble2), 1280, 212), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.varilava));
 
                         //stonehead
                         affiche_decor.Draw(Game1.txtstonehead, new Rectangle(Game1.stonehead, 400 - Game1.tempor * 3, 284, 284), new Color(255, 255, 255, 255));
@@ -482,8 +482,8 @@ namespace LethalOrigins
 
 
                         // lava holds the lava surface height, and tempor adds a small bob on top.
-                        affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.scrolling8, Game1.lava - Game1.tempor, 1280, 200), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.scrolling8 + 1280, Game1.lava - Game1.tempor, 1280, 200), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling8, Game1.lava - Game1.tempor, 1280, 200), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling8 + 1280, Game1.lava - Game1.tempor, 1280, 200), new Color(255, 255, 255, 255));
 
 
 
@@ -510,12 +510,12 @@ namespace LethalOrigins
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
                     // A single 900×900 planet, with no repeat, so it leaves the screen once
                     // scrolling5 passes -900.
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle((int)Game1.scrolling5, -300, 900, 900), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling5, -300, 900, 900), new Color(255, 255, 255, 255));
 
 
 
@@ -544,12 +544,12 @@ namespace LethalOrigins
 
                     //fond 2
 
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     // parralaxe
@@ -557,7 +557,7 @@ namespace LethalOrigins
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo1x, Game1.projo1y), null, new Color(255, 255, 255, 95), Game1.angleprojo, new Vector2(200, 1400), 1f, SpriteEffects.None, 0.5f);
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo2x, Game1.projo2y), null, new Color(255, 255, 255, 55), -Game1.angleprojo, new Vector2(200, 1400), 0.5f, SpriteEffects.None, 0.5f);
 
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling7, 0, 428, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling7, 0, 428, 720), new Color(255, 255, 255, 255));
 
                 }
 
@@ -572,9 +572,9 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
 
@@ -616,17 +616,17 @@ namespace LethalOrigins
 
 
                     //fond 0
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1, 220, 1280, 500), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1 + 1280, 220, 1280, 500), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 220, 1280, 500), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 220, 1280, 500), new Color(255, 255, 255, 255));
 
                     //fond 2
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     
@@ -676,10 +676,10 @@ namespace LethalOrigins
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle((int)Game1.scrolling3, -200, 1280, 1228), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling3, -200, 1280, 1228), new Color(255, 255, 255, 255));
 
 
                     //etoiles
@@ -705,8 +705,8 @@ namespace LethalOrigins
 
                     //fond 2
 
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
 
@@ -741,9 +741,9 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //etoiles
                     for (iter = 0; iter < 79; iter++)
@@ -768,8 +768,8 @@ namespace LethalOrigins
 
                     //fond 2
 
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo1x, 720), null, new Color(255, 255, 255, 155), Game1.angleprojo, new Vector2(200, 1400), 1f, SpriteEffects.None, 0.5f);
 
@@ -815,16 +815,16 @@ namespace LethalOrigins
                 if (Game1.level == 24 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle((int)Game1.scrolling2, 0, 760, 696), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, 0, 760, 696), new Color(255, 255, 255, 255));
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle((int)Game1.scrolling3, -150, 900, 900), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling3, -150, 900, 900), new Color(255, 255, 255, 255));
 
 
 
@@ -863,12 +863,12 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
 
@@ -880,7 +880,7 @@ namespace LethalOrigins
                         if (Game1.bubulle[iter].N == 1)
                         {
 
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.bubulle[iter].X, Game1.bubulle[iter].Y, Game1.bubulle[iter].tx, Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
 
                         }
 
@@ -911,13 +911,13 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
                 }
@@ -947,9 +947,9 @@ namespace LethalOrigins
                 if (Game1.level == 27 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //etoiles
                     for (iter = 0; iter < 79; iter++)
@@ -967,11 +967,11 @@ namespace LethalOrigins
                     }
 
                     //fond 2
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
 
 
                     //gros bonus
@@ -1054,16 +1054,16 @@ namespace LethalOrigins
                 if (Game1.level == 28 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling2 , -15, 760, 760), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, -15, 760, 760), new Color(255, 255, 255, 255));
                     
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling3, -60, 900, 900), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling3, -60, 900, 900), new Color(255, 255, 255, 255));
 
 
 
@@ -1108,16 +1108,16 @@ namespace LethalOrigins
                 if (Game1.level == 29 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 3
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     // timer
@@ -1152,12 +1152,12 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
 
@@ -1169,7 +1169,7 @@ namespace LethalOrigins
                         if (Game1.bubulle[iter].N == 1)
                         {
 
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.bubulle[iter].X, Game1.bubulle[iter].Y, Game1.bubulle[iter].tx, Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
 
                         }
 
@@ -1201,16 +1201,16 @@ namespace LethalOrigins
                 if (Game1.level == 31 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle((int)Game1.scrolling2, 0, 760, 696), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, 0, 760, 696), new Color(255, 255, 255, 255));
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle((int)Game1.scrolling3, -150, 900, 900), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling3, -150, 900, 900), new Color(255, 255, 255, 255));
 
 
 
@@ -1241,7 +1241,7 @@ namespace LethalOrigins
                         // use N.
                         if (Game1.briquette[iter].V == 1)
                         {
-                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle((int)Game1.briquette[iter].X, (int)Game1.briquette[iter].Y, 32, 32), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle(Game1.briquette[iter].X, Game1.briquette[iter].Y, 32, 32), new Color(255, 255, 255, 255));
                         }
 
                     }
@@ -1262,7 +1262,7 @@ namespace LethalOrigins
 
                     //balle
 
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.balldepx, (int)Game1.balldepy, 32, 32), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.balldepx, Game1.balldepy, 32, 32), new Color(255, 255, 255, 255));
                     // The 21×57 sprite is attached to the hero, 110 pixels right and 15 down from
                     // heroxy, so it follows the ship with no position of its own.
                     affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.heroxy.X+110, (int)Game1.heroxy.Y+ 15, 21, 57), new Color(255, 255, 255, 255));
@@ -1274,15 +1274,15 @@ namespace LethalOrigins
                 if (Game1.level == 32 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 2
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
 
 
                     //gros bonus
@@ -1353,12 +1353,12 @@ namespace LethalOrigins
                 if (Game1.level == 33 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle((int)Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
 
 
                     // challengers challenge 4
@@ -1463,17 +1463,17 @@ namespace LethalOrigins
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle((int)Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle((int)Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle((int)Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
 
 
 
@@ -1487,7 +1487,7 @@ namespace LethalOrigins
                         if (Game1.bubulle[iter].N == 1)
                         {
 
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle((int)Game1.bubulle[iter].X, (int)Game1.bubulle[iter].Y, (int)Game1.bubulle[iter].tx, (int)Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.bubulle[iter].X, Game1.bubulle[iter].Y, Game1.bubulle[iter].tx, Game1.bubulle[iter].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bubulle[iter].V));
 
                         }
 

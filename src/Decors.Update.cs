@@ -87,7 +87,7 @@ public partial class Decors : DrawableGameComponent
         // tempor is a small sway offset that other effects read each frame. 4·sin(...) is
         // truncated toward zero before 5 is subtracted, so tempor always falls in -9..-1; with
         // ballo = 0 it is -5.
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         // ballo counts 0..54 and then wraps, so the sway repeats on a 55-frame cycle.
         ++Game1.ballo;
         if (Game1.ballo >= 55)
@@ -130,7 +130,7 @@ public partial class Decors : DrawableGameComponent
         // a direction flag, 0 or 1.
         if (Game1.scrolling7_lock == 1)
         {
-          if ((double) Game1.projos == 0.0)
+          if (Game1.projos == 0.0)
           {
             // angleprojo moves 0.01 per frame between the ±0.5 limits, about 100 frames per sweep.
             // angleprojo2 moves half as fast and has no limits of its own; it simply follows the
@@ -138,16 +138,16 @@ public partial class Decors : DrawableGameComponent
             Game1.angleprojo += 0.01f;
             Game1.angleprojo2 += 0.005f;
           }
-          if ((double) Game1.projos == 1.0)
+          if (Game1.projos == 1.0)
           {
             Game1.angleprojo -= 0.01f;
             Game1.angleprojo2 -= 0.005f;
           }
           // The direction flips only after the angle passes ±0.5, so the angle goes slightly past
           // the limit for one frame.
-          if ((double) Game1.angleprojo > 0.5)
+          if (Game1.angleprojo > 0.5)
             Game1.projos = 1f;
-          if ((double) Game1.angleprojo < -0.5)
+          if (Game1.angleprojo < -0.5)
             Game1.projos = 0.0f;
         }
         menus.etoiles_move();
@@ -180,7 +180,7 @@ public partial class Decors : DrawableGameComponent
         // This layer slides 1 pixel per frame until it reaches -1228, then stays there.
         if (Game1.scrolling2 > -1228)
           --Game1.scrolling2;
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -255,7 +255,7 @@ public partial class Decors : DrawableGameComponent
               Game1.scrolling8 = 2500;
           }
         }
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -265,19 +265,19 @@ public partial class Decors : DrawableGameComponent
           Game1.projo1x = 1280;
         if (Game1.projo2x < -400)
           Game1.projo2x = 1280;
-        if ((double) Game1.projos == 0.0)
+        if (Game1.projos == 0.0)
         {
           Game1.angleprojo += 0.01f;
           Game1.angleprojo2 += 0.005f;
         }
-        if ((double) Game1.projos == 1.0)
+        if (Game1.projos == 1.0)
         {
           Game1.angleprojo -= 0.01f;
           Game1.angleprojo2 -= 0.005f;
         }
-        if ((double) Game1.angleprojo > 0.5)
+        if (Game1.angleprojo > 0.5)
           Game1.projos = 1f;
-        if ((double) Game1.angleprojo < -0.5)
+        if (Game1.angleprojo < -0.5)
           Game1.projos = 0.0f;
         // While flotte is 1, every free raindrop slot is refilled at once, so up to 50 drops are
         // live at a time. Drops start above the screen at a random negative Y.
@@ -414,7 +414,7 @@ public partial class Decors : DrawableGameComponent
               Game1.stonehead2 = 1500;
           }
         }
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -506,19 +506,19 @@ public partial class Decors : DrawableGameComponent
           Game1.projo1x = 1280;
         if (Game1.projo2x < -400)
           Game1.projo2x = 1280;
-        if ((double) Game1.projos == 0.0)
+        if (Game1.projos == 0.0)
         {
           Game1.angleprojo += 0.01f;
           Game1.angleprojo2 += 0.005f;
         }
-        if ((double) Game1.projos == 1.0)
+        if (Game1.projos == 1.0)
         {
           Game1.angleprojo -= 0.01f;
           Game1.angleprojo2 -= 0.005f;
         }
-        if ((double) Game1.angleprojo > 0.5)
+        if (Game1.angleprojo > 0.5)
           Game1.projos = 1f;
-        if ((double) Game1.angleprojo < -0.5)
+        if (Game1.angleprojo < -0.5)
           Game1.projos = 0.0f;
         menus.etoiles_move();
       }
@@ -594,7 +594,7 @@ public partial class Decors : DrawableGameComponent
               enemy.ajout_tir_alien2(Game1.challenger[index].X + 5, Game1.challenger[index].Y + 5, 6 + Game1.MyRandom.NextValue(3), 2, 2, 2);
           }
         }
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -662,19 +662,19 @@ public partial class Decors : DrawableGameComponent
           Game1.projo1x = 1580;
         if (Game1.projo2x < -400)
           Game1.projo2x = 1580;
-        if ((double) Game1.projos == 0.0)
+        if (Game1.projos == 0.0)
         {
           Game1.angleprojo += 0.01f;
           Game1.angleprojo2 += 0.005f;
         }
-        if ((double) Game1.projos == 1.0)
+        if (Game1.projos == 1.0)
         {
           Game1.angleprojo -= 0.01f;
           Game1.angleprojo2 -= 0.005f;
         }
-        if ((double) Game1.angleprojo > 0.5)
+        if (Game1.angleprojo > 0.5)
           Game1.projos = 1f;
-        if ((double) Game1.angleprojo < -0.5)
+        if (Game1.angleprojo < -0.5)
           Game1.projos = 0.0f;
       }
       if (Game1.level == 24 & Game1.gameover == 0)
@@ -829,7 +829,7 @@ public partial class Decors : DrawableGameComponent
           Game1.vibration = 1;
         if (Game1.tempboost > 0)
           --Game1.tempboost;
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -944,7 +944,7 @@ public partial class Decors : DrawableGameComponent
               enemy.ajout_tir_alien2(Game1.challenger[index].X + 5, Game1.challenger[index].Y + 5, 6 + Game1.MyRandom.NextValue(3), 2, 2, 2);
           }
         }
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -1030,7 +1030,7 @@ public partial class Decors : DrawableGameComponent
         // balltouche counts down 1 per frame to 0.
         if (Game1.balltouche > 0)
           --Game1.balltouche;
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -1083,7 +1083,7 @@ public partial class Decors : DrawableGameComponent
           Game1.vibration = 1;
         if (Game1.tempboost > 0)
           --Game1.tempboost;
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -1153,7 +1153,7 @@ public partial class Decors : DrawableGameComponent
           Game1.vibration = 1;
         if (Game1.tempboost > 0)
           --Game1.tempboost;
-        Game1.tempor = (int) (4.0 * Math.Sin((double) Game1.ballo * 3.14 * 70.0)) - 5;
+        Game1.tempor = (int) (4.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
         ++Game1.ballo;
         if (Game1.ballo >= 55)
           Game1.ballo = 0;
@@ -1225,7 +1225,7 @@ public partial class Decors : DrawableGameComponent
     }
     // anglee16 rises 0.01 per frame and wraps after a full turn (two pi radians).
     Game1.anglee16 += 0.01f;
-    if ((double) Game1.anglee16 > MathHelper.TwoPi)
+    if (Game1.anglee16 > MathHelper.TwoPi)
       Game1.anglee16 = 0.0f;
     base.Update(gameTime);
   }

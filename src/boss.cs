@@ -171,7 +171,7 @@ namespace LethalOrigins
                             {
                                 // The shot chance is 1 in boss_freq per frame, so a smaller
                                 // boss_freq fires more often. It drops to 10 below 90 life.
-                                Game1.boss_alea = Game1.MyRandom.NextValue((int)Game1.boss_freq);
+                                Game1.boss_alea = Game1.MyRandom.NextValue(Game1.boss_freq);
                                 if (Game1.boss_alea == 2)
                                 {
                                     enemy.ajout_tir_alien(Game1.boss_armex, (Game1.boss_armey + Game1.tempor2 + 20), 1, 3, 33, 33);
@@ -251,7 +251,7 @@ namespace LethalOrigins
                                     {
                                         if ((Game1.touche_temp == 0) && (Game1.shieldvalue <= 0) && (Game1.gameover == 0))
                                         {
-                                            enemy.toucheheros((int)Game1.boss_arme2x, (int)Game1.boss_arme2y);
+                                            enemy.toucheheros(Game1.boss_arme2x, Game1.boss_arme2y);
                                         }
 
 
@@ -1280,7 +1280,7 @@ namespace LethalOrigins
                         }
                         if ((Game1.boss_tir == 1) && (Game1.gameover == 0))
                         {
-                            Game1.boss_alea = Game1.MyRandom.NextValue((int)Game1.boss_freq);
+                            Game1.boss_alea = Game1.MyRandom.NextValue(Game1.boss_freq);
                             if (Game1.boss_alea == 2)
                             {
                                 enemy.ajout_tir_alien(Game1.boss_armex, (Game1.boss_armey + Game1.tempor2 + 20), 1, 3, 33, 33);
@@ -1351,7 +1351,7 @@ namespace LethalOrigins
                                 {
                                     if ((Game1.touche_temp == 0) && (Game1.shieldvalue <= 0) && (Game1.gameover == 0))
                                     {
-                                        enemy.toucheheros((int)Game1.boss_arme2x, (int)Game1.boss_arme2y);
+                                        enemy.toucheheros(Game1.boss_arme2x, Game1.boss_arme2y);
                                     }
 
 

@@ -630,14 +630,14 @@ public partial class enemy : Microsoft.Xna.Framework.DrawableGameComponent
 
                             if (Game1.alien_type2[i].mouvement == 1) // curve 1
                             {
-                                Game1.alien_type2[i].alienxy.X = (int)Game1.GetPointOnCurve((float)Game1.alien_type2[i].time, Game1.curvex, Game1.curvey).X;
-                                Game1.alien_type2[i].alienxy.Y = (int)Game1.GetPointOnCurve((float)Game1.alien_type2[i].time, Game1.curvex, Game1.curvey).Y;
+                                Game1.alien_type2[i].alienxy.X = (int)Game1.GetPointOnCurve(Game1.alien_type2[i].time, Game1.curvex, Game1.curvey).X;
+                                Game1.alien_type2[i].alienxy.Y = (int)Game1.GetPointOnCurve(Game1.alien_type2[i].time, Game1.curvex, Game1.curvey).Y;
                             }
 
                             if (Game1.alien_type2[i].mouvement == 2) // curve 2
                             {
-                                Game1.alien_type2[i].alienxy.X = (int)Game1.GetPointOnCurve((float)Game1.alien_type2[i].time, Game1.curve2x, Game1.curve2y).X;
-                                Game1.alien_type2[i].alienxy.Y = (int)Game1.GetPointOnCurve((float)Game1.alien_type2[i].time, Game1.curve2x, Game1.curve2y).Y;
+                                Game1.alien_type2[i].alienxy.X = (int)Game1.GetPointOnCurve(Game1.alien_type2[i].time, Game1.curve2x, Game1.curve2y).X;
+                                Game1.alien_type2[i].alienxy.Y = (int)Game1.GetPointOnCurve(Game1.alien_type2[i].time, Game1.curve2x, Game1.curve2y).Y;
                             }
                             Game1.alien2nbmax++;
                             Game1.alien_type2[i].tombe = 255;

@@ -325,8 +325,8 @@ namespace LethalOrigins
                             {
                                 if (Game1.alien_type8[i].N == 0) { Game1.alien_type8[i].N = 1; Game1.alien_type8[i].Bouclier = 80; Game1.alien_type8[i].boucstock = 30;
                                     Game1.alien_type8[i].time = -(i * 250);
-                                    Game1.alien_type8[i].alienxy.X = (int)Game1.GetPointOnCurve((float)Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).X;
-                                    Game1.alien_type8[i].alienxy.Y = (int)Game1.GetPointOnCurve((float)Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).Y;
+                                    Game1.alien_type8[i].alienxy.X = (int)Game1.GetPointOnCurve(Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).X;
+                                    Game1.alien_type8[i].alienxy.Y = (int)Game1.GetPointOnCurve(Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).Y;
                                     Game1.alien_type8[i].score = 1500;
                                     Game1.alien_type8[i].stamina = 6;
                                 }
@@ -1243,12 +1243,12 @@ namespace LethalOrigins
                             // curves.
                             Game1.alien_type2[i].time += (float)gameTime.ElapsedGameTime.TotalMilliseconds;
                             if (Game1.alien_type2[i].mouvement == 1) {
-                                Game1.alien_type2[i].alienxy.X = (int)Game1.GetPointOnCurve((float)Game1.alien_type2[i].time, Game1.curvex, Game1.curvey).X;
-                                Game1.alien_type2[i].alienxy.Y = (int)Game1.GetPointOnCurve((float)Game1.alien_type2[i].time, Game1.curvex, Game1.curvey).Y;
+                                Game1.alien_type2[i].alienxy.X = (int)Game1.GetPointOnCurve(Game1.alien_type2[i].time, Game1.curvex, Game1.curvey).X;
+                                Game1.alien_type2[i].alienxy.Y = (int)Game1.GetPointOnCurve(Game1.alien_type2[i].time, Game1.curvex, Game1.curvey).Y;
                             }
                             if (Game1.alien_type2[i].mouvement == 2) {
-                                Game1.alien_type2[i].alienxy.X = (int)Game1.GetPointOnCurve((float)Game1.alien_type2[i].time, Game1.curve2x, Game1.curve2y).X;
-                                Game1.alien_type2[i].alienxy.Y = (int)Game1.GetPointOnCurve((float)Game1.alien_type2[i].time, Game1.curve2x, Game1.curve2y).Y;
+                                Game1.alien_type2[i].alienxy.X = (int)Game1.GetPointOnCurve(Game1.alien_type2[i].time, Game1.curve2x, Game1.curve2y).X;
+                                Game1.alien_type2[i].alienxy.Y = (int)Game1.GetPointOnCurve(Game1.alien_type2[i].time, Game1.curve2x, Game1.curve2y).Y;
                             }
                             // An alien that has looped off the left edge gets its shield refilled
                             // to boucstock. Damage dealt on one pass therefore does not carry into
@@ -1909,8 +1909,8 @@ namespace LethalOrigins
                             }
                             if (Game1.alien_type8[i].hit > 0) { Game1.alien_type8[i].hit--; }
                             Game1.alien_type8[i].time += (float)gameTime.ElapsedGameTime.TotalMilliseconds;
-                            Game1.alien_type8[i].alienxy.X = (int)Game1.GetPointOnCurve((float)Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).X;
-                            Game1.alien_type8[i].alienxy.Y = (int)Game1.GetPointOnCurve((float)Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).Y;
+                            Game1.alien_type8[i].alienxy.X = (int)Game1.GetPointOnCurve(Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).X;
+                            Game1.alien_type8[i].alienxy.Y = (int)Game1.GetPointOnCurve(Game1.alien_type8[i].time, Game1.curvex, Game1.curvey).Y;
 
                             // The direction flag flips when the head leaves the screen on either
                             // side, moving the hit box to the head's leading side.
@@ -1930,8 +1930,8 @@ namespace LethalOrigins
                             { ajout_tir_alien2((int)Game1.alien_type9[i].alienxy.X, (int)Game1.alien_type9[i].alienxy.Y, Game1.MyRandom.NextValue(11), 1, 30, 30); }
                             if (Game1.alien_type9[i].hit > 0) { Game1.alien_type9[i].hit--; }
 
-                            Game1.alien_type9[i].alienxy.X = (int)Game1.GetPointOnCurve((float)Game1.alien_type9[i].time, Game1.curve2x, Game1.curve2y).X;
-                            Game1.alien_type9[i].alienxy.Y = (int)Game1.GetPointOnCurve((float)Game1.alien_type9[i].time, Game1.curve2x, Game1.curve2y).Y;
+                            Game1.alien_type9[i].alienxy.X = (int)Game1.GetPointOnCurve(Game1.alien_type9[i].time, Game1.curve2x, Game1.curve2y).X;
+                            Game1.alien_type9[i].alienxy.Y = (int)Game1.GetPointOnCurve(Game1.alien_type9[i].time, Game1.curve2x, Game1.curve2y).Y;
                             // Scorpions sample the curve before advancing time, one update behind
                             // the circle aliens, which advance first.
                             Game1.alien_type9[i].time += (float)gameTime.ElapsedGameTime.TotalMilliseconds;

@@ -190,7 +190,7 @@ namespace LethalOrigins
 
                 // Every pad from index 0 to 3 is polled, so any connected controller can steer.
                 // The last pad that moved the ship becomes controllingPlayer.
-                for (PlayerIndex i = (PlayerIndex)0; i <= (PlayerIndex)3; i = (PlayerIndex)((int)i + 1))
+                for (PlayerIndex i = PlayerIndex.One; i <= PlayerIndex.Four; i++)
                 {
                     {
                         // Get XNA gamepad state
@@ -388,7 +388,7 @@ namespace LethalOrigins
                         Game1.musique4.Stop(AudioStopOptions.Immediate);
                 }
 
-                for (PlayerIndex i = (PlayerIndex)0; i <= (PlayerIndex)3; i = (PlayerIndex)((int)i + 1))
+                for (PlayerIndex i = PlayerIndex.One; i <= PlayerIndex.Four; i++)
                 {
                     // Get XNA gamepad state
                     GamePadState state = GamePad.GetState(i);
@@ -424,7 +424,7 @@ namespace LethalOrigins
                     Game1.savedata.trophy8 = "p789x7a2f50gppur";
                 }
 
-                for (PlayerIndex diux = (PlayerIndex)0; diux <= (PlayerIndex)3; diux = (PlayerIndex)((int)diux + 1))
+                for (PlayerIndex diux = PlayerIndex.One; diux <= PlayerIndex.Four; diux++)
                 {
                     if (GamePad.GetState(diux).Buttons.B == ButtonState.Pressed && Game1.pauseclavier == 0)
                     {

@@ -777,7 +777,7 @@ namespace LethalOrigins
 
                 // The single bomb hurts only a 254 by 459 area inside its 404 by 484 sprite, 150
                 // right and 25 down from its corner.
-                Rectangle rectangleB = new Rectangle((int)Game1.mega1x + 150, (int)Game1.mega1y + 25, 254, 459);
+                Rectangle rectangleB = new Rectangle(Game1.mega1x + 150, Game1.mega1y + 25, 254, 459);
 
                 if (rectangleA.Intersects(rectangleB))
                 {
@@ -916,14 +916,14 @@ namespace LethalOrigins
 
                 if((Game1.levelweapon > 2) & (Game1.ship == 2))
                 {
-						affiche_weapons.Draw(Game1.flash, new Rectangle((int)Game1.satelx+10, (int)Game1.sately-27, 144, 80), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.flashview));
+						affiche_weapons.Draw(Game1.flash, new Rectangle(Game1.satelx + 10, Game1.sately - 27, 144, 80), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.flashview));
                 }
 
             }
 
             if(Game1.levelupshow > 10)
             {
-					affiche_weapons.DrawString(Game1.font3, "LEVEL UP!", new Vector2((float)Game1.levelupshowx, (float)Game1.levelupshowy), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.levelupshow));
+					affiche_weapons.DrawString(Game1.font3, "LEVEL UP!", new Vector2(Game1.levelupshowx, Game1.levelupshowy), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.levelupshow));
 
             }
 
@@ -936,7 +936,7 @@ namespace LethalOrigins
                 if (Game1.levelweapon > 2)
                 {
 
-						affiche_weapons.Draw(Game1.satel, new Rectangle((int)Game1.satelx, (int)Game1.sately, 48, 35), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.satel, new Rectangle(Game1.satelx, Game1.sately, 48, 35), new Color(255, 255, 255, 255));
 
 
                 }
@@ -944,7 +944,7 @@ namespace LethalOrigins
                 if (Game1.levelweapon > 3)
                 {
 
-						affiche_weapons.Draw(Game1.satel, new Rectangle((int)Game1.sate2x, (int)Game1.sate2y, 48, 35), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.satel, new Rectangle(Game1.sate2x, Game1.sate2y, 48, 35), new Color(255, 255, 255, 255));
                 }
             }
 
@@ -977,11 +977,11 @@ namespace LethalOrigins
 
 					// The SHIELD ON text fades with the remaining shield value, while both shield
 					// rings stay opaque and spin in opposite directions.
-					affiche_weapons.DrawString(Game1.font3, "SHIELD ON", new Vector2((float)((int)Game1.heroxy.X - 30), (float)((int)Game1.heroxy.Y - 30)), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.shieldvalue));
+					affiche_weapons.DrawString(Game1.font3, "SHIELD ON", new Vector2((int)Game1.heroxy.X - 30, (int)Game1.heroxy.Y - 30), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.shieldvalue));
 
 
-					affiche_weapons.Draw(Game1.shield, new Vector2((float)((int)Game1.heroxy.X + 50), (float)((int)Game1.heroxy.Y + 50)), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-					affiche_weapons.Draw(Game1.shield2, new Vector2((float)((int)Game1.heroxy.X + 50), (float)((int)Game1.heroxy.Y + 50)), null, new Color(255, 255, 255, 185), -Game1.anglee16, new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
+					affiche_weapons.Draw(Game1.shield, new Vector2((int)Game1.heroxy.X + 50, (int)Game1.heroxy.Y + 50), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
+					affiche_weapons.Draw(Game1.shield2, new Vector2((int)Game1.heroxy.X + 50, (int)Game1.heroxy.Y + 50), null, new Color(255, 255, 255, 185), -Game1.anglee16, new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
 
 
 
@@ -990,7 +990,7 @@ namespace LethalOrigins
 
             if(Game1.missilen == 1)
             {
-					affiche_weapons.Draw(Game1.missile, new Rectangle((int)Game1.missilex, (int)Game1.missiley, 55, 20), new Color(255, 255, 255, 255));
+					affiche_weapons.Draw(Game1.missile, new Rectangle(Game1.missilex, Game1.missiley, 55, 20), new Color(255, 255, 255, 255));
 
 
             }
@@ -1006,7 +1006,7 @@ namespace LethalOrigins
 
             if(Game1.mega1n == 1)
             {
-					affiche_weapons.Draw(Game1.megabomb1, new Rectangle((int)Game1.mega1x, (int)Game1.mega1y, 404, 484), new Color(255, 255, 255, 255));
+					affiche_weapons.Draw(Game1.megabomb1, new Rectangle(Game1.mega1x, Game1.mega1y, 404, 484), new Color(255, 255, 255, 255));
             }
 
             // Drawing is driven by striketime rather than megatype, so it matches the 200 frame
