@@ -19,7 +19,7 @@ public partial class Decors : DrawableGameComponent
     // Content is reloaded from Update while state 42 has etat_loading at 1, so LoadContent can run
     // on any frame during that loading phase.
     if (Game1.gamestate == 42 & Game1.etat_loading == 1)
-            this.LoadContent();
+            LoadContent();
     if (Game1.gamestate == 10)
     {
       if (Game1.level == 1 & Game1.gameover == 0)
@@ -737,7 +737,7 @@ public partial class Decors : DrawableGameComponent
             Game1.scrolling3 = 0;
         }
         // ajout_bubulle is called every frame of this level.
-        this.ajout_bubulle();
+        ajout_bubulle();
       }
       if (Game1.level == 26 & Game1.gameover == 0)
       {
@@ -820,7 +820,7 @@ public partial class Decors : DrawableGameComponent
         // New boosts appear only while speed is under 19. Picking one up can still raise speed
         // past 19.
         if (Game1.victory == 0 && Game1.deroule > 100 && (Game1.MyRandom.NextValue(40) == 12 && Game1.scroll_course < 19))
-          this.ajout_boost();
+          ajout_boost();
         // After victory the speed drops 1 per frame down to 1, which slows the scroll to a stop.
         if (Game1.victory == 1 && Game1.scroll_course > 1)
           Game1.scroll_course += -1;
@@ -1076,7 +1076,7 @@ public partial class Decors : DrawableGameComponent
           }
         }
         if (Game1.victory == 0 && Game1.deroule > 100 && (Game1.MyRandom.NextValue(36) == 12 && Game1.scroll_course < 19))
-          this.ajout_boost();
+          ajout_boost();
         if (Game1.victory == 1 && Game1.scroll_course > 1)
           Game1.scroll_course += -1;
         if (Game1.scroll_course > 15)
@@ -1146,7 +1146,7 @@ public partial class Decors : DrawableGameComponent
           }
         }
         if (Game1.victory == 0 && Game1.deroule > 100 && (Game1.MyRandom.NextValue(36) == 12 && Game1.scroll_course < 19))
-          this.ajout_boost();
+          ajout_boost();
         if (Game1.victory == 1 && Game1.scroll_course > 1)
           Game1.scroll_course += -1;
         if (Game1.scroll_course > 15)

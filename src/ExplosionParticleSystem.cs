@@ -56,7 +56,7 @@ namespace LethalOrigins
             spriteBlendMode = SpriteBlendMode.Additive;
 
             // A high draw order draws explosions over lower-ordered components.
-            DrawOrder = 200;
+            DrawOrder = AdditiveDrawOrder;
         }
 
         /// <summary>

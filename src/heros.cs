@@ -424,9 +424,9 @@ namespace LethalOrigins
                     Game1.savedata.trophy8 = "p789x7a2f50gppur";
                 }
 
-                for (PlayerIndex diux = PlayerIndex.One; diux <= PlayerIndex.Four; diux++)
+                for (PlayerIndex player = PlayerIndex.One; player <= PlayerIndex.Four; player++)
                 {
-                    if (GamePad.GetState(diux).Buttons.B == ButtonState.Pressed && Game1.pauseclavier == 0)
+                    if (GamePad.GetState(player).Buttons.B == ButtonState.Pressed && Game1.pauseclavier == 0)
                     {
                         Game1.savedata.highscore = Game1.highscore;
                         Game1.SaveGameXBOX360();
