@@ -50,21 +50,21 @@ namespace LethalOrigins
                         // screen stays covered while scrolling1 runs from 0 down to -2560. For
                         // example, at -2000 the second panel spans -720..560 and the third spans
                         // 560..1840.
-                        affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
                         // back2 sits between two copies of back1, so the strip begins and ends on
                         // the same picture. That lets the scroll value jump back to 0 without a
                         // visible seam.
-                        affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                        affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
                         //fond1
-                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, -60, 815, 827), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, -60, 815, 827), Color.White);
                         //fond 2
-                        affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, -130, 1500, 800), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, -130, 1500, 800), Color.White);
                         // The two 1500-wide pieces cover 3000 pixels, so scrolling2 can reach
                         // -1720 before the right edge of the second piece enters the screen at
                         // 1280.
-                        affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling2 + 1500, -130, 1500, 800), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling2 + 1500, -130, 1500, 800), Color.White);
 
 
                         //etoiles
@@ -96,9 +96,9 @@ namespace LethalOrigins
                         }
 
                         //fond 3 + sparks
-                        affiche_decor.Draw(Game1.txtdynadecor3, new Rectangle(Game1.scrolling6, 250 + Game1.tempor / 2, 1280, 164), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtdynadecor3, new Rectangle(Game1.scrolling6 + 1280, 250 + Game1.tempor / 2, 1280, 164), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtdynadecor3, new Rectangle(Game1.scrolling6 + 2560, 250 + Game1.tempor / 2, 1280, 164), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdynadecor3, new Rectangle(Game1.scrolling6, 250 + Game1.tempor / 2, 1280, 164), Color.White);
+                        affiche_decor.Draw(Game1.txtdynadecor3, new Rectangle(Game1.scrolling6 + 1280, 250 + Game1.tempor / 2, 1280, 164), Color.White);
+                        affiche_decor.Draw(Game1.txtdynadecor3, new Rectangle(Game1.scrolling6 + 2560, 250 + Game1.tempor / 2, 1280, 164), Color.White);
 
                         // fond 4
                         if (Game1.scrolling5 > -2560)
@@ -107,18 +107,18 @@ namespace LethalOrigins
                             // other than 0 falls back to txtdecor5.
                             if (Game1.typeplanete == 0)
                             {
-                                affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling5, -240, 1312, 1200), new Color(255, 255, 255, 255));
+                                affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling5, -240, 1312, 1200), Color.White);
                             }
                             else
                             {
-                                affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling5, -240, 1312, 1200), new Color(255, 255, 255, 255));
+                                affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling5, -240, 1312, 1200), Color.White);
                             }
                         }
 
                         // fond 5
-                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle(Game1.scrolling25, 460 + Game1.tempor / 2, 1280, 322), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle(Game1.scrolling25 + 1280, 460 + Game1.tempor / 2, 1280, 322), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle(Game1.scrolling25 + 2560, 460 + Game1.tempor / 2, 1280, 322), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle(Game1.scrolling25, 460 + Game1.tempor / 2, 1280, 322), Color.White);
+                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle(Game1.scrolling25 + 1280, 460 + Game1.tempor / 2, 1280, 322), Color.White);
+                        affiche_decor.Draw(Game1.txtdecor6, new Rectangle(Game1.scrolling25 + 2560, 460 + Game1.tempor / 2, 1280, 322), Color.White);
                     }
                     // The second part of the level appears once deroule passes 2600. Until then
                     // only the scenery above is shown.
@@ -128,17 +128,17 @@ namespace LethalOrigins
                         {
 
                             // These panels are drawn after the first stack, so they cover it.
-                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle(Game1.scrolling7, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle(Game1.scrolling7, 0, 1280, 720), Color.White);
+                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, 0, 1280, 720), Color.White);
                             // The two txtdynadecor1 pillars are 428 wide and placed 1480 and 1980
                             // pixels from the scroll origin, over the txtdecor8 panel.
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7 + 1480, 0, 428, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7 + 1980, 0, 428, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7 + 1480, 0, 428, 720), Color.White);
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7 + 1980, 0, 428, 720), Color.White);
                         }
                         else
                         {
-                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7, 0, 1280, 720), Color.White);
+                            affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, 0, 1280, 720), Color.White);
 
                             // The spotlights rotate around an origin of (200, 1400), near the
                             // bottom of a tall beam texture, so the beam swings from its base. The
@@ -148,8 +148,8 @@ namespace LethalOrigins
 
                             // In the locked scene the pillars take their own positions from
                             // scrolling7d and scrolling7d2, so they move apart from the backdrop.
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7d, 0, 428, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7d2, 0, 428, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7d, 0, 428, 720), Color.White);
+                            affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling7d2, 0, 428, 720), Color.White);
                         }
                     }
                 }
@@ -191,20 +191,20 @@ namespace LethalOrigins
                     {
                         if (Game1.effet_level == 0)
                         {
-                            affiche_decor.Draw(Game1.txtdecor4, new Rectangle(0, Game1.scrolling5, 900, 900), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor4, new Rectangle(0, Game1.scrolling5, 900, 900), Color.White);
                         }
                         if (Game1.effet_level == 1)
                         {
-                            affiche_decor.Draw(Game1.txtdecor5, new Rectangle(150, Game1.scrolling5, 760, 696), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor5, new Rectangle(150, Game1.scrolling5, 760, 696), Color.White);
                         }
                         if (Game1.effet_level == 2)
                         {
-                            affiche_decor.Draw(Game1.txtdecor6, new Rectangle(300, Game1.scrolling5, 760, 760), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor6, new Rectangle(300, Game1.scrolling5, 760, 760), Color.White);
                         }
                     }
 
                     // fond 1:
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(400 + Game1.tempor, Game1.scrolling2, 1280, 1228), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(400 + Game1.tempor, Game1.scrolling2, 1280, 1228), Color.White);
 
              
                     // The boss and its shots are drawn only while boss_etat is 2 and boss is 1 or
@@ -215,10 +215,10 @@ namespace LethalOrigins
                         // 190, 490 and 550 to the right and 150 down. One is drawn before the body
                         // and two after, so only the first sits behind it. tempor shakes them
                         // together with the body.
-                        affiche_decor.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor+550, Game1.bossy + Game1.tempor+150, 80, 144), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txttoucheboss, new Rectangle(Game1.bossx - Game1.tempor, Game1.bossy + Game1.tempor, 800, 237), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 190, Game1.bossy + Game1.tempor + 150, 80, 144), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 490, Game1.bossy + Game1.tempor + 150, 80, 144), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor+550, Game1.bossy + Game1.tempor+150, 80, 144), Color.White);
+                        affiche_decor.Draw(Game1.txttoucheboss, new Rectangle(Game1.bossx - Game1.tempor, Game1.bossy + Game1.tempor, 800, 237), Color.White);
+                        affiche_decor.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 190, Game1.bossy + Game1.tempor + 150, 80, 144), Color.White);
+                        affiche_decor.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 490, Game1.bossy + Game1.tempor + 150, 80, 144), Color.White);
 
                         // Only the first boss_arme3 missiles are scanned, so boss_arme3 must not
                         // exceed the size of missile_boss.
@@ -227,7 +227,7 @@ namespace LethalOrigins
                             if (Game1.missile_boss[iter].N == 1)
                             {
                                 // s is used as the missile width and tx as its height.
-                                affiche_decor.Draw(Game1.txtarmeboss, new Rectangle(Game1.missile_boss[iter].X, Game1.missile_boss[iter].Y, Game1.missile_boss[iter].s, Game1.missile_boss[iter].tx), new Color(255, 255, 255, 255));
+                                affiche_decor.Draw(Game1.txtarmeboss, new Rectangle(Game1.missile_boss[iter].X, Game1.missile_boss[iter].Y, Game1.missile_boss[iter].s, Game1.missile_boss[iter].tx), Color.White);
                             }
                         }
                     }
@@ -244,7 +244,7 @@ namespace LethalOrigins
                         {
                             // The full-width alien3 band is drawn at the barrier's Y whatever its
                             // state. The ball or firing effect follows 5 pixels lower.
-                            affiche_decor.Draw(Game1.alien3, new Rectangle(0, (int)Game1.barro[iter].alienxy.Y, 1280, 80), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.alien3, new Rectangle(0, (int)Game1.barro[iter].alienxy.Y, 1280, 80), Color.White);
 
                             // When tir is 0, the ball is drawn, tinted pure red on hit. When tir
                             // is 1, the firing effect replaces it. Other tir values show only the
@@ -253,7 +253,7 @@ namespace LethalOrigins
                             {
                                 if (Game1.barro[iter].hit == 0)
                                 {
-                                    affiche_decor.Draw(Game1.ball3d, new Rectangle((int)Game1.barro[iter].alienxy.X, (int)Game1.barro[iter].alienxy.Y + 5, Game1.barro[iter].taillex, Game1.barro[iter].tailley), new Color(255, 255, 255, 255));
+                                    affiche_decor.Draw(Game1.ball3d, new Rectangle((int)Game1.barro[iter].alienxy.X, (int)Game1.barro[iter].alienxy.Y + 5, Game1.barro[iter].taillex, Game1.barro[iter].tailley), Color.White);
                                 }
                                 else
                                 {
@@ -264,7 +264,7 @@ namespace LethalOrigins
 
                             if (Game1.barro[iter].tir == 1)
                             {
-                                affiche_decor.Draw(Game1.alien3fx, new Rectangle((int)Game1.barro[iter].alienxy.X, (int)Game1.barro[iter].alienxy.Y + 5, Game1.barro[iter].taillex, Game1.barro[iter].tailley), new Color(255, 255, 255, 255));
+                                affiche_decor.Draw(Game1.alien3fx, new Rectangle((int)Game1.barro[iter].alienxy.X, (int)Game1.barro[iter].alienxy.Y + 5, Game1.barro[iter].taillex, Game1.barro[iter].tailley), Color.White);
                             }
                         }
                     }
@@ -274,14 +274,14 @@ namespace LethalOrigins
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(0, Game1.scrolling3, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(0, Game1.scrolling3, 1280, 720), Color.White);
                     // Two 720-high copies stacked vertically let scrolling3 run from 0 to -720
                     // with the screen always covered.
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(0, Game1.scrolling3 + 720, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(0, Game1.scrolling3 + 720, 1280, 720), Color.White);
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(0, Game1.scrolling4, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(0, Game1.scrolling4 + 720, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(0, Game1.scrolling4, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(0, Game1.scrolling4 + 720, 1280, 720), Color.White);
 
                 }
 
@@ -303,20 +303,20 @@ namespace LethalOrigins
                     }
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4, 0, 1280, 484), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4 + 1280, 0, 1280, 484), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4, 0, 1280, 484), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4 + 1280, 0, 1280, 484), Color.White);
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, -150, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, -150, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, -150, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, -150, 1280, 720), Color.White);
 
 
                     // parallaxe
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo1x, Game1.projo1y), null, new Color(255, 255, 255, 95), Game1.angleprojo, new Vector2(200, 1400), 1f, SpriteEffects.None, 0.5f);
 
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling6, 300, 1280, 304), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling6 + 1280, 300, 1280, 304), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling6, 300, 1280, 304), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling6 + 1280, 300, 1280, 304), Color.White);
 
 
 
@@ -325,35 +325,35 @@ namespace LethalOrigins
 
                     if (Game1.tempete_on == 0)
                     {
-                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5, 0, 1280, 720), Color.White);
+                        affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), Color.White);
                     }
                     else
                     {
 
                         if (Game1.tempete_alea == 1)
                         {
-                            affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5, 0, 1280, 720), Color.White);
+                            affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), Color.White);
                         }
                         if (Game1.tempete_alea == 2)
                         {
-                            affiche_decor.Draw(Game1.txtdecor9, new Rectangle(Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor9, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor9, new Rectangle(Game1.scrolling5, 0, 1280, 720), Color.White);
+                            affiche_decor.Draw(Game1.txtdecor9, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), Color.White);
                         }
 
                         if (Game1.tempete_alea == 3)
                         {
-                            affiche_decor.Draw(Game1.txtdecor10, new Rectangle(Game1.scrolling5, 0, 1280, 720), new Color(255, 255, 255, 255));
-                            affiche_decor.Draw(Game1.txtdecor10, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor10, new Rectangle(Game1.scrolling5, 0, 1280, 720), Color.White);
+                            affiche_decor.Draw(Game1.txtdecor10, new Rectangle(Game1.scrolling5 + 1280, 0, 1280, 720), Color.White);
                         }
 
                     }
 
 
                     //fond 5
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
 
 
 
@@ -361,8 +361,8 @@ namespace LethalOrigins
                     //parralaxe 2
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo2x, Game1.projo2y), null, new Color(255, 255, 255, 55), -Game1.angleprojo, new Vector2(200, 1400), 0.5f, SpriteEffects.None, 0.5f);
 
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling7, 480, 1280, 240), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling7 + 1280, 480, 1280, 240), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling7, 480, 1280, 240), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling7 + 1280, 480, 1280, 240), Color.White);
 
               
 
@@ -386,29 +386,29 @@ namespace LethalOrigins
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, Game1.rumble, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, Game1.rumble, 1280, 720), Color.White);
 
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, Game1.rumble, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2 + 1280, Game1.rumble, 1280, 720), Color.White);
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, Game1.rumble2, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3 + 1280, Game1.rumble, 1280, 720), Color.White);
 
                     //fond 4
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4, Game1.rumble2, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling4 + 1280, Game1.rumble, 1280, 720), Color.White);
 
                     //fond 5
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling5, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling5 + 1280, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling5, Game1.rumble, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling5 + 1280, Game1.rumble, 1280, 720), Color.White);
                     // This three-panel strip repeats the 0..2560 coverage pattern of level 1, with
                     // txtdecor1 at both ends.
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling5 + 2560, Game1.rumble, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling5 + 2560, Game1.rumble, 1280, 720), Color.White);
 
 
 
@@ -432,8 +432,8 @@ namespace LethalOrigins
 
 
                     //fond 7
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling6, 608 - Game1.tempor, 1280, 122), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling6 + 1280, 608 - Game1.tempor, 1280, 122), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling6, 608 - Game1.tempor, 1280, 122), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling6 + 1280, 608 - Game1.tempor, 1280, 122), Color.White);
 
 
                     //fond 8
@@ -444,8 +444,8 @@ namespace LethalOrigins
                     /* fond runner 1*/
 
                     //fond 9
-                    affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, Game1.rumble2, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7, Game1.rumble2, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor8, new Rectangle(Game1.scrolling7 + 1280, Game1.rumble2, 1280, 720), Color.White);
 
 
                     //tomb 10
@@ -476,14 +476,14 @@ namespace LethalOrigins
                         affiche_decor.Draw(Game1.txtdynadecor2, new Rectangle(Game1.scrolling7 + 1280, (508 + Game1.rumble2), 1280, 212), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.varilava));
 
                         //stonehead
-                        affiche_decor.Draw(Game1.txtstonehead, new Rectangle(Game1.stonehead, 400 - Game1.tempor * 3, 284, 284), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtstonehead, new Rectangle(Game1.stonehead2, 250 - Game1.tempor * 2, 520, 450), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtstonehead, new Rectangle(Game1.stonehead, 400 - Game1.tempor * 3, 284, 284), Color.White);
+                        affiche_decor.Draw(Game1.txtstonehead, new Rectangle(Game1.stonehead2, 250 - Game1.tempor * 2, 520, 450), Color.White);
 
 
 
                         // lava holds the lava surface height, and tempor adds a small bob on top.
-                        affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling8, Game1.lava - Game1.tempor, 1280, 200), new Color(255, 255, 255, 255));
-                        affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling8 + 1280, Game1.lava - Game1.tempor, 1280, 200), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling8, Game1.lava - Game1.tempor, 1280, 200), Color.White);
+                        affiche_decor.Draw(Game1.txtdynadecor1, new Rectangle(Game1.scrolling8 + 1280, Game1.lava - Game1.tempor, 1280, 200), Color.White);
 
 
 
@@ -510,12 +510,12 @@ namespace LethalOrigins
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
                     // A single 900×900 planet, with no repeat, so it leaves the screen once
                     // scrolling5 passes -900.
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling5, -300, 900, 900), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling5, -300, 900, 900), Color.White);
 
 
 
@@ -530,7 +530,7 @@ namespace LethalOrigins
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                             }
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                         }
                         else
                         {
@@ -544,12 +544,12 @@ namespace LethalOrigins
 
                     //fond 2
 
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling3, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), Color.White);
 
 
                     // parralaxe
@@ -557,7 +557,7 @@ namespace LethalOrigins
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo1x, Game1.projo1y), null, new Color(255, 255, 255, 95), Game1.angleprojo, new Vector2(200, 1400), 1f, SpriteEffects.None, 0.5f);
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo2x, Game1.projo2y), null, new Color(255, 255, 255, 55), -Game1.angleprojo, new Vector2(200, 1400), 0.5f, SpriteEffects.None, 0.5f);
 
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling7, 0, 428, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling7, 0, 428, 720), Color.White);
 
                 }
 
@@ -572,9 +572,9 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
 
 
@@ -589,7 +589,7 @@ namespace LethalOrigins
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                             }
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                         }
                         else
                         {
@@ -616,17 +616,17 @@ namespace LethalOrigins
 
 
                     //fond 0
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), Color.White);
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 220, 1280, 500), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 220, 1280, 500), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 220, 1280, 500), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 220, 1280, 500), Color.White);
 
                     //fond 2
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
 
                     
@@ -651,7 +651,7 @@ namespace LethalOrigins
                             // are the sprite centres, so both turn in place. The shield is drawn
                             // first and sits behind the core.
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 0, 0, 155), -(Game1.anglee16 / 2f), new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 255, 255, 255), (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
+                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, Color.White, (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
 
 
                         }
@@ -676,10 +676,10 @@ namespace LethalOrigins
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling3, -200, 1280, 1228), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling3, -200, 1280, 1228), Color.White);
 
 
                     //etoiles
@@ -693,7 +693,7 @@ namespace LethalOrigins
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                             }
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                         }
                         else
                         {
@@ -705,8 +705,8 @@ namespace LethalOrigins
 
                     //fond 2
 
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
 
 
@@ -741,9 +741,9 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
                     //etoiles
                     for (iter = 0; iter < 79; iter++)
@@ -756,7 +756,7 @@ namespace LethalOrigins
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                             }
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                         }
                     }
 
@@ -768,8 +768,8 @@ namespace LethalOrigins
 
                     //fond 2
 
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
                     affiche_decor.Draw(Game1.txtdynadecor2, new Vector2(Game1.projo1x, 720), null, new Color(255, 255, 255, 155), Game1.angleprojo, new Vector2(200, 1400), 1f, SpriteEffects.None, 0.5f);
 
@@ -815,16 +815,16 @@ namespace LethalOrigins
                 if (Game1.level == 24 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, 0, 760, 696), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, 0, 760, 696), Color.White);
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling3, -150, 900, 900), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling3, -150, 900, 900), Color.White);
 
 
 
@@ -840,7 +840,7 @@ namespace LethalOrigins
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                             }
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                         }
                         else
                         {
@@ -863,12 +863,12 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
 
 
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
 
 
@@ -911,13 +911,13 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
 
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
 
                 }
@@ -947,9 +947,9 @@ namespace LethalOrigins
                 if (Game1.level == 27 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
                     //etoiles
                     for (iter = 0; iter < 79; iter++)
@@ -962,13 +962,13 @@ namespace LethalOrigins
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                             }
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                         }
                     }
 
                     //fond 2
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
                     //fond 3
                     affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
@@ -984,7 +984,7 @@ namespace LethalOrigins
                             // The bonus halo is shifted by 15 and scaled by half, which centres a
                             // 100-pixel-radius halo on the 32-pixel boost icon.
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.boostbonus[iter].X + 15, Game1.boostbonus[iter].Y + 15), null, new Color(255, 0, 0, 195), -(Game1.anglee16 / 2f), new Vector2(100, 100), 0.5f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.boost_texture, new Rectangle(Game1.boostbonus[iter].X, Game1.boostbonus[iter].Y, 32, 32), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.boost_texture, new Rectangle(Game1.boostbonus[iter].X, Game1.boostbonus[iter].Y, 32, 32), Color.White);
                         }
 
                     }
@@ -999,7 +999,7 @@ namespace LethalOrigins
                         if (Game1.challenger[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 0, 0, 155), -(Game1.anglee16 / 2f), new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 255, 255, 255), (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
+                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, Color.White, (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
                         }
 
                     }
@@ -1014,11 +1014,11 @@ namespace LethalOrigins
 
                     //affichage course
 
-                    affiche_decor.Draw(Game1.hudcourse, new Rectangle(240, 620, 800, 32), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.hudcourse, new Rectangle(240, 620, 800, 32), Color.White);
                     // posicourse is the ship's offset along an 800-wide progress bar that starts
                     // at X 240, so it should stay between 0 and about 764 to keep the 36-wide icon
                     // on the bar.
-                    affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), Color.White);
 
                         affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
 
@@ -1054,16 +1054,16 @@ namespace LethalOrigins
                 if (Game1.level == 28 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, -15, 760, 760), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling2, -15, 760, 760), Color.White);
                     
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling3, -60, 900, 900), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling3, -60, 900, 900), Color.White);
 
 
 
@@ -1077,7 +1077,7 @@ namespace LethalOrigins
                             affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                             affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                         }
-                        affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                     }
 
 
@@ -1089,7 +1089,7 @@ namespace LethalOrigins
                         if (Game1.challenger[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 0, 0, 155), -(Game1.anglee16 / 2f), new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 255, 255, 255), (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
+                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, Color.White, (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
                         }
 
                     }
@@ -1108,16 +1108,16 @@ namespace LethalOrigins
                 if (Game1.level == 29 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), Color.White);
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
 
                     //fond 3
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
 
                     // timer
@@ -1137,7 +1137,7 @@ namespace LethalOrigins
                         if (Game1.challenger[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 0, 0, 155), -(Game1.anglee16 / 2f), new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 255, 255, 255), (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
+                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, Color.White, (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
                         }
 
                     }
@@ -1152,12 +1152,12 @@ namespace LethalOrigins
                 {
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
 
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
 
 
 
@@ -1201,16 +1201,16 @@ namespace LethalOrigins
                 if (Game1.level == 31 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, 0, 760, 696), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor4, new Rectangle(Game1.scrolling2, 0, 760, 696), Color.White);
 
 
                     //fond 3
-                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling3, -150, 900, 900), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor5, new Rectangle(Game1.scrolling3, -150, 900, 900), Color.White);
 
 
 
@@ -1226,7 +1226,7 @@ namespace LethalOrigins
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                                 affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                             }
-                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                         }
                         else
                         {
@@ -1241,7 +1241,7 @@ namespace LethalOrigins
                         // use N.
                         if (Game1.briquette[iter].V == 1)
                         {
-                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle(Game1.briquette[iter].X, Game1.briquette[iter].Y, 32, 32), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.txtdecor7, new Rectangle(Game1.briquette[iter].X, Game1.briquette[iter].Y, 32, 32), Color.White);
                         }
 
                     }
@@ -1255,17 +1255,17 @@ namespace LethalOrigins
                         if (Game1.challenger[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 0, 0, 155), -(Game1.anglee16 / 2f), new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 255, 255, 255), (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
+                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, Color.White, (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
                         }
 
                     }
 
                     //balle
 
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.balldepx, Game1.balldepy, 32, 32), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.balldepx, Game1.balldepy, 32, 32), Color.White);
                     // The 21×57 sprite is attached to the hero, 110 pixels right and 15 down from
                     // heroxy, so it follows the ship with no position of its own.
-                    affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.heroxy.X+110, (int)Game1.heroxy.Y+ 15, 21, 57), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor6, new Rectangle((int)Game1.heroxy.X+110, (int)Game1.heroxy.Y+ 15, 21, 57), Color.White);
 
 
 
@@ -1274,12 +1274,12 @@ namespace LethalOrigins
                 if (Game1.level == 32 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
 
                     //fond 2
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
                     //fond 3
                     affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
@@ -1293,7 +1293,7 @@ namespace LethalOrigins
                         if (Game1.boostbonus[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.boostbonus[iter].X + 15, Game1.boostbonus[iter].Y + 15), null, new Color(255, 0, 0, 195), -(Game1.anglee16 / 2f), new Vector2(100, 100), 0.5f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.boost_texture, new Rectangle(Game1.boostbonus[iter].X, Game1.boostbonus[iter].Y, 32, 32), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.boost_texture, new Rectangle(Game1.boostbonus[iter].X, Game1.boostbonus[iter].Y, 32, 32), Color.White);
                         }
 
                     }
@@ -1306,7 +1306,7 @@ namespace LethalOrigins
                         if (Game1.challenger[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 0, 0, 155), -(Game1.anglee16 / 2f), new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 255, 255, 255), (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
+                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, Color.White, (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
                         }
 
                     }
@@ -1318,8 +1318,8 @@ namespace LethalOrigins
 
                 if (Game1.level == 32)
                 {
-                    affiche_decor.Draw(Game1.hudcourse, new Rectangle(240, 620, 800, 32), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.hudcourse, new Rectangle(240, 620, 800, 32), Color.White);
+                    affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), Color.White);
 
                     affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
 
@@ -1353,9 +1353,9 @@ namespace LethalOrigins
                 if (Game1.level == 33 && Game1.gameover == 0)
                 {
                     //fond 1
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
                     //fond 2
                     affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, 0, 200, 720), new Color(255, 255, 255, 195));
@@ -1369,7 +1369,7 @@ namespace LethalOrigins
                         if (Game1.boostbonus[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.boostbonus[iter].X + 15, Game1.boostbonus[iter].Y + 15), null, new Color(255, 0, 0, 195), -(Game1.anglee16 / 2f), new Vector2(100, 100), 0.5f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.boost_texture, new Rectangle(Game1.boostbonus[iter].X, Game1.boostbonus[iter].Y, 32, 32), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.boost_texture, new Rectangle(Game1.boostbonus[iter].X, Game1.boostbonus[iter].Y, 32, 32), Color.White);
                         }
 
                     }
@@ -1383,7 +1383,7 @@ namespace LethalOrigins
                         if (Game1.challenger[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 0, 0, 155), -(Game1.anglee16 / 2f), new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 255, 255, 255), (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
+                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, Color.White, (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
                         }
 
                     }
@@ -1403,7 +1403,7 @@ namespace LethalOrigins
                             affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 8, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 155));
                             affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X + 4, Game1.stars[iter].Y, 5, 5), new Color(255, 255, 255, 200));
                         }
-                        affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), new Color(255, 255, 255, 255));
+                        affiche_decor.Draw(Game1.star, new Rectangle(Game1.stars[iter].X, Game1.stars[iter].Y, Game1.stars[iter].Z, 5), Color.White);
                     }
 
 
@@ -1415,7 +1415,7 @@ namespace LethalOrigins
                         if (Game1.challenger[iter].N == 1)
                         {
                             affiche_decor.Draw(Game1.shield2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 0, 0, 155), -(Game1.anglee16 / 2f), new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
-                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, new Color(255, 255, 255, 255), (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
+                            affiche_decor.Draw(Game1.txtdecor2, new Vector2(Game1.challenger[iter].X, Game1.challenger[iter].Y + Game1.tempor), null, Color.White, (Game1.anglee16 / 2f), new Vector2(36, 36), 1f, SpriteEffects.None, 0.5f);
                         }
 
                     }
@@ -1431,8 +1431,8 @@ namespace LethalOrigins
 
                     //affichage course
 
-                    affiche_decor.Draw(Game1.hudcourse, new Rectangle(240, 620, 800, 32), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.hudcourse, new Rectangle(240, 620, 800, 32), Color.White);
+                    affiche_decor.Draw(Game1.hudcourse_ship, new Rectangle(240 + Game1.posicourse, 620, 36, 24), Color.White);
 
                     affiche_decor.DrawString(Game1.font3, "SPEED", new Vector2(700, 150), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visuhud));
 
@@ -1463,17 +1463,17 @@ namespace LethalOrigins
 
 
                     //fond 1
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor1, new Rectangle(Game1.scrolling2 + 1280, 0, 1280, 720), Color.White);
 
 
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
 
 
                     //fond 2
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3, 0, 1280, 720), Color.White);
+                    affiche_decor.Draw(Game1.txtdecor3, new Rectangle(Game1.scrolling3 + 1280, 0, 1280, 720), Color.White);
 
 
 
@@ -1539,11 +1539,11 @@ namespace LethalOrigins
                         {
                             // Both barrel textures use the same 164×104 box, so switching tx
                             // changes only the picture.
-                            affiche_decor.Draw(Game1.barrel3, new Rectangle(Game1.plaques[iter].X, Game1.plaques[iter].Y, 164, 104), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.barrel3, new Rectangle(Game1.plaques[iter].X, Game1.plaques[iter].Y, 164, 104), Color.White);
                         }
                         if (Game1.plaques[iter].tx == 2)
                         {
-                            affiche_decor.Draw(Game1.barrel2, new Rectangle(Game1.plaques[iter].X, Game1.plaques[iter].Y, 164, 104), new Color(255, 255, 255, 255));
+                            affiche_decor.Draw(Game1.barrel2, new Rectangle(Game1.plaques[iter].X, Game1.plaques[iter].Y, 164, 104), Color.White);
                         }
 
                     }
@@ -1564,7 +1564,7 @@ namespace LethalOrigins
             if (Game1.etat_loading == 0 && Game1.gamestate == 42)
             {
                 affiche_decor.Begin();
-                affiche_decor.Draw(Game1.loading, new Rectangle(0, 135, 1280, 450), new Color(255, 255, 255, 255));
+                affiche_decor.Draw(Game1.loading, new Rectangle(0, 135, 1280, 450), Color.White);
                 affiche_decor.End();
 
                 // The flag is set after End so the loading picture is drawn once. On later frames

@@ -1495,33 +1495,33 @@ namespace LethalOrigins
                     if (Game1.boss > 0)
                         if ((Game1.level == 1) && (Game1.boss < 3))
                         {
-                            affiche_boss.Draw(Game1.txtdecoboss3, new Rectangle(Game1.bossx + 254, (Game1.boss_colonney + Game1.tempor), 160, 400), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 239, (Game1.bossy + 371 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 349, (Game1.bossy + 371 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 102, (Game1.bossy + 328 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 495, (Game1.bossy + 328 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.txtdecoboss3, new Rectangle(Game1.bossx + 254, (Game1.boss_colonney + Game1.tempor), 160, 400), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 239, (Game1.bossy + 371 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 349, (Game1.bossy + 371 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 102, (Game1.bossy + 328 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 495, (Game1.bossy + 328 + Game1.tempor), 80, 144), Color.White);
 
 
-                            affiche_boss.Draw(Game1.boss_body, new Rectangle(Game1.bossx, (Game1.bossy + Game1.tempor), 668, 432), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.boss_body, new Rectangle(Game1.bossx, (Game1.bossy + Game1.tempor), 668, 432), Color.White);
                             if (Game1.bosshitpause <= 0)
                             {
-                                affiche_boss.Draw(Game1.boss_anim[Game1.bossf], new Rectangle(Game1.bossx + 195, (Game1.bossy + 10 + Game1.tempor), 276, 404), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_anim[Game1.bossf], new Rectangle(Game1.bossx + 195, (Game1.bossy + 10 + Game1.tempor), 276, 404), Color.White);
                             }
                             else
                             {
-                                affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 195, (Game1.bossy + 10 + Game1.tempor), 276, 404), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 195, (Game1.bossy + 10 + Game1.tempor), 276, 404), Color.White);
                             }
-                            affiche_boss.Draw(Game1.txttoucheboss, new Rectangle(Game1.bossx + 313, Game1.bossy + Game1.tempor - 15, 50, 50), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.txttoucheboss, new Rectangle(Game1.bossx + 313, Game1.bossy + Game1.tempor - 15, 50, 50), Color.White);
 
-                            affiche_boss.Draw(Game1.txtarmeboss, new Rectangle(Game1.boss_armex, (Game1.boss_armey + Game1.tempor2), 420, 79), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.txtarmeboss, new Rectangle(Game1.boss_armex, (Game1.boss_armey + Game1.tempor2), 420, 79), Color.White);
                             if (Game1.boss_arme2s > 1)
                             {
-                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.boss_arme2x - 40, Game1.boss_arme2y + 300, 80, 144), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.boss_arme2x + 50, Game1.boss_arme2y + 300, 80, 144), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.boss_arme2x - 40, Game1.boss_arme2y + 300, 80, 144), Color.White);
+                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.boss_arme2x + 50, Game1.boss_arme2y + 300, 80, 144), Color.White);
 
-                                affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.boss_arme2x, Game1.boss_arme2y, 79, 687), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.txtdecoboss1, new Rectangle(Game1.boss_arme2x - 40, Game1.boss_arme2y + 260, 80, 100), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.txtdecoboss2, new Rectangle(Game1.boss_arme2x + 50, Game1.boss_arme2y + 260, 80, 100), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.boss_arme2x, Game1.boss_arme2y, 79, 687), Color.White);
+                                affiche_boss.Draw(Game1.txtdecoboss1, new Rectangle(Game1.boss_arme2x - 40, Game1.boss_arme2y + 260, 80, 100), Color.White);
+                                affiche_boss.Draw(Game1.txtdecoboss2, new Rectangle(Game1.boss_arme2x + 50, Game1.boss_arme2y + 260, 80, 100), Color.White);
 
                             }
                             if (Game1.boss_arme2s == 1 && Game1.boss_arme2 == 1)
@@ -1536,18 +1536,18 @@ namespace LethalOrigins
                             // bossl2 track goes underneath it, and current life is drawn on top.
                             for (int i = 0; i < Game1.bossl2; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
                             for (int i = 0; i < Game1.bossl; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
 
                             if (Game1.boss_arme3 == 1)
                             {
                                 if (Game1.boss_flash == 0)
                                 {
-                                    affiche_boss.Draw(Game1.txtdecoboss4, new Rectangle(550, (Game1.boss_bouclier), 160, 720), new Color(255, 255, 255, 255));
+                                    affiche_boss.Draw(Game1.txtdecoboss4, new Rectangle(550, (Game1.boss_bouclier), 160, 720), Color.White);
                                 }
                                 else
                                 {
@@ -1558,7 +1558,7 @@ namespace LethalOrigins
                             }
                             if (Game1.boss_arme3 == 2)
                             {
-                                affiche_boss.Draw(Game1.txtdecoboss4, new Rectangle(550 + Game1.tempor2, (Game1.boss_bouclier), 160, 720), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtdecoboss4, new Rectangle(550 + Game1.tempor2, (Game1.boss_bouclier), 160, 720), Color.White);
 
                             }
                             if (Game1.boss == 2)
@@ -1576,69 +1576,69 @@ namespace LethalOrigins
                         {
                             if (Game1.boss_etat == 1)
                             {
-                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 990, (Game1.bossy + Game1.tempor + 300), 80, 144), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.boss_body, new Rectangle(Game1.bossx - Game1.tempor, (Game1.bossy + Game1.tempor), 1500, 444), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.boss_hit, new Rectangle((Game1.bossx - Game1.tempor + 712), (Game1.bossy + Game1.tempor + 155), 188, 58), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 990, (Game1.bossy + Game1.tempor + 300), 80, 144), Color.White);
+                                affiche_boss.Draw(Game1.boss_body, new Rectangle(Game1.bossx - Game1.tempor, (Game1.bossy + Game1.tempor), 1500, 444), Color.White);
+                                affiche_boss.Draw(Game1.boss_hit, new Rectangle((Game1.bossx - Game1.tempor + 712), (Game1.bossy + Game1.tempor + 155), 188, 58), Color.White);
 
-                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 290, (Game1.bossy + Game1.tempor + 300), 80, 144), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 690, (Game1.bossy + Game1.tempor + 300), 80, 144), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 290, (Game1.bossy + Game1.tempor + 300), 80, 144), Color.White);
+                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx - Game1.tempor + 690, (Game1.bossy + Game1.tempor + 300), 80, 144), Color.White);
 
-                                affiche_boss.Draw(Game1.ball3d, new Rectangle((Game1.bossx - Game1.tempor + 440), Game1.bossy + Game1.tempor + 231, 58, 63), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.ball3d, new Rectangle((Game1.bossx - Game1.tempor + 1116), Game1.bossy + Game1.tempor + 150, 58, 63), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.ball3d, new Rectangle((Game1.bossx - Game1.tempor + 956), Game1.bossy + Game1.tempor + 286, 58, 63), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.ball3d, new Rectangle((Game1.bossx - Game1.tempor + 440), Game1.bossy + Game1.tempor + 231, 58, 63), Color.White);
+                                affiche_boss.Draw(Game1.ball3d, new Rectangle((Game1.bossx - Game1.tempor + 1116), Game1.bossy + Game1.tempor + 150, 58, 63), Color.White);
+                                affiche_boss.Draw(Game1.ball3d, new Rectangle((Game1.bossx - Game1.tempor + 956), Game1.bossy + Game1.tempor + 286, 58, 63), Color.White);
 
                             }
                             for (int i = 0; i < Game1.boss_arme3; i++)
                             {
                                 if (Game1.missile_boss[i].N == 2)
                                 {
-                                    affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle((Game1.missile_boss[i].X), (Game1.missile_boss[i].ty), 120, 31), new Color(255, 255, 255, 255));
+                                    affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle((Game1.missile_boss[i].X), (Game1.missile_boss[i].ty), 120, 31), Color.White);
                                 }
                             }
 
                             affiche_boss.DrawString(Game1.font4, "BOSS LIFE", new Vector2(700, 110), Color.White);
                             for (int i = 0; i < Game1.bossl2; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
                             for (int i = 0; i < Game1.bossl; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
                         }
                     if (Game1.boss > 0)
                         if ((Game1.level == 3) && (Game1.boss < 3))
                         {
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 27, (Game1.bossy + 190 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 412, (Game1.bossy + 190 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 138, (Game1.bossy + 257 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 292, (Game1.bossy + 257 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 27, (Game1.bossy + 190 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 412, (Game1.bossy + 190 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 138, (Game1.bossy + 257 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 292, (Game1.bossy + 257 + Game1.tempor), 80, 144), Color.White);
 
                             // boss_arme2s is drawn as the arm's x offset, so the countdown in
                             // Update slides this sprite toward the body.
-                            affiche_boss.Draw(Game1.boss_anim[1], new Rectangle(Game1.bossx + Game1.boss_arme2s, (Game1.bossy + 70 + Game1.tempor), 68, 84), new Color(255, 255, 255, 255)); //bras
+                            affiche_boss.Draw(Game1.boss_anim[1], new Rectangle(Game1.bossx + Game1.boss_arme2s, (Game1.bossy + 70 + Game1.tempor), 68, 84), Color.White); //bras
 
-                            affiche_boss.Draw(Game1.boss_body, new Rectangle(Game1.bossx, (Game1.bossy + Game1.tempor), 508, 312), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.boss_body, new Rectangle(Game1.bossx, (Game1.bossy + Game1.tempor), 508, 312), Color.White);
                             if (Game1.boss_colonney > 0)
                             {
                                 affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 200, (Game1.bossy + 50 + Game1.tempor), 100, 124), new Color(255, 0, 0, 255));
                             }
                             else
                             {
-                                affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 200, (Game1.bossy + 50 + Game1.tempor), 100, 124), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 200, (Game1.bossy + 50 + Game1.tempor), 100, 124), Color.White);
                             }
-                            affiche_boss.Draw(Game1.boss_anim[0], new Rectangle(Game1.bossx + 100, (Game1.bossy + Game1.boss_armey + Game1.tempor), 92, 212), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.boss_anim[0], new Rectangle(Game1.bossx + 100, (Game1.bossy + Game1.boss_armey + Game1.tempor), 92, 212), Color.White);
 
-                            affiche_boss.Draw(Game1.txttoucheboss, new Rectangle(Game1.boss_armex, (Game1.bossy - 70 + Game1.tempor), 124, 324), new Color(255, 255, 255, 255)); //tete
-                            affiche_boss.Draw(Game1.txtarmeboss, new Rectangle(Game1.boss_arme2x, (Game1.bossy - 70 + Game1.tempor), 124, 324), new Color(255, 255, 255, 255)); //tete
+                            affiche_boss.Draw(Game1.txttoucheboss, new Rectangle(Game1.boss_armex, (Game1.bossy - 70 + Game1.tempor), 124, 324), Color.White); //tete
+                            affiche_boss.Draw(Game1.txtarmeboss, new Rectangle(Game1.boss_arme2x, (Game1.bossy - 70 + Game1.tempor), 124, 324), Color.White); //tete
                             affiche_boss.DrawString(Game1.font4, "BOSS LIFE", new Vector2(700, 110), Color.White);
                             for (int i = 0; i < Game1.bossl2; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
                             for (int i = 0; i < Game1.bossl; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
                             for (int i = 1; i < 15; i++)
                             {
@@ -1660,7 +1660,7 @@ namespace LethalOrigins
                                 }
                                 else
                                 {
-                                    affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.ballrx, Game1.ballry, 70, 70), new Color(255, 255, 255, 255));
+                                    affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.ballrx, Game1.ballry, 70, 70), Color.White);
                                     affiche_boss.Draw(Game1.txt_touche, new Rectangle(Game1.ballrx - 25, Game1.ballry - 25, 120, 120), new Color(255, 255, 255, 155));
                                 }
 
@@ -1673,7 +1673,7 @@ namespace LethalOrigins
                             {
                                 // The 1-pixel-wide, 700-tall strips are threads hanging the
                                 // monster and spiders. They are hidden once the boss starts dying.
-                                affiche_boss.Draw(Game1.boss_anim[12], new Rectangle(Game1.bossx + Game1.tempor + 256, Game1.bossy - 500, 1, 700), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_anim[12], new Rectangle(Game1.bossx + Game1.tempor + 256, Game1.bossy - 500, 1, 700), Color.White);
                             }
                             if (Game1.boss_colonney > 0)
                             {
@@ -1681,9 +1681,9 @@ namespace LethalOrigins
                             }
                             else
                             {
-                                affiche_boss.Draw(Game1.boss_anim[Game1.bossf], new Rectangle(Game1.bossx + Game1.tempor, Game1.bossy, 512, 512), new Color(255, 255, 255, 255)); //monstre
+                                affiche_boss.Draw(Game1.boss_anim[Game1.bossf], new Rectangle(Game1.bossx + Game1.tempor, Game1.bossy, 512, 512), Color.White); //monstre
                             }
-                            affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 224 + Game1.tempor, Game1.bossy + 228, 25, 25), new Color(255, 255, 255, 255)); //oeil
+                            affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 224 + Game1.tempor, Game1.bossy + 228, 25, 25), Color.White); //oeil
                             for (int i = 0; i < Game1.nbspider; i++)
                             {
                                 if (Game1.spider[i].N == 1)
@@ -1705,51 +1705,51 @@ namespace LethalOrigins
                                     }
                                     else
                                     {
-                                        affiche_boss.Draw(Game1.txtarmeboss, new Rectangle((Game1.spider[i].X + (Game1.tempor * 2)), Game1.spider[i].Y, 80, 80), new Rectangle(Game1.aracminic, Game1.aracminil, 80, 80), new Color(255, 255, 255, 255));
+                                        affiche_boss.Draw(Game1.txtarmeboss, new Rectangle((Game1.spider[i].X + (Game1.tempor * 2)), Game1.spider[i].Y, 80, 80), new Rectangle(Game1.aracminic, Game1.aracminil, 80, 80), Color.White);
                                     }
                                 }
                             }
                             affiche_boss.DrawString(Game1.font4, "BOSS LIFE", new Vector2(700, 110), Color.White);
                             for (int i = 0; i < Game1.bossl2; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
                             for (int i = 0; i < Game1.bossl; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
                         }
                     if (Game1.boss > 0)
                         if ((Game1.level == 5) && (Game1.boss < 3))
                         {
-                            affiche_boss.Draw(Game1.txtdecoboss3, new Rectangle(Game1.bossx + 254, (Game1.boss_colonney + Game1.tempor), 160, 400), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 239, (Game1.bossy + 371 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 349, (Game1.bossy + 371 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 102, (Game1.bossy + 328 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 495, (Game1.bossy + 328 + Game1.tempor), 80, 144), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.txtdecoboss3, new Rectangle(Game1.bossx + 254, (Game1.boss_colonney + Game1.tempor), 160, 400), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 239, (Game1.bossy + 371 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 349, (Game1.bossy + 371 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 102, (Game1.bossy + 328 + Game1.tempor), 80, 144), Color.White);
+                            affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.bossx + 495, (Game1.bossy + 328 + Game1.tempor), 80, 144), Color.White);
 
 
-                            affiche_boss.Draw(Game1.boss_body, new Rectangle(Game1.bossx, (Game1.bossy + Game1.tempor), 668, 432), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.boss_body, new Rectangle(Game1.bossx, (Game1.bossy + Game1.tempor), 668, 432), Color.White);
                             if (Game1.bosshitpause <= 0)
                             {
-                                affiche_boss.Draw(Game1.boss_anim[Game1.bossf], new Rectangle(Game1.bossx + 195, (Game1.bossy + 10 + Game1.tempor), 276, 404), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_anim[Game1.bossf], new Rectangle(Game1.bossx + 195, (Game1.bossy + 10 + Game1.tempor), 276, 404), Color.White);
                             }
                             else
                             {
-                                affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 195, (Game1.bossy + 10 + Game1.tempor), 276, 404), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_hit, new Rectangle(Game1.bossx + 195, (Game1.bossy + 10 + Game1.tempor), 276, 404), Color.White);
                             }
-                            affiche_boss.Draw(Game1.txttoucheboss, new Rectangle(Game1.bossx + 313, Game1.bossy + Game1.tempor - 15, 50, 50), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.txttoucheboss, new Rectangle(Game1.bossx + 313, Game1.bossy + Game1.tempor - 15, 50, 50), Color.White);
 
-                            affiche_boss.Draw(Game1.txtarmeboss, new Rectangle(Game1.boss_armex, (Game1.boss_armey + Game1.tempor2), 420, 79), new Color(255, 255, 255, 255));
-                            affiche_boss.Draw(Game1.txtarmeboss, new Rectangle(Game1.boss_armebx, (Game1.boss_armeby + Game1.tempor2), 420, 79), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.txtarmeboss, new Rectangle(Game1.boss_armex, (Game1.boss_armey + Game1.tempor2), 420, 79), Color.White);
+                            affiche_boss.Draw(Game1.txtarmeboss, new Rectangle(Game1.boss_armebx, (Game1.boss_armeby + Game1.tempor2), 420, 79), Color.White);
                             if (Game1.boss_arme2s > 1)
                             {
-                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.boss_arme2x - 40, Game1.boss_arme2y + 300, 80, 144), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.boss_arme2x + 50, Game1.boss_arme2y + 300, 80, 144), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.boss_arme2x - 40, Game1.boss_arme2y + 300, 80, 144), Color.White);
+                                affiche_boss.Draw(Game1.boss_reac[Game1.bossfr], new Rectangle(Game1.boss_arme2x + 50, Game1.boss_arme2y + 300, 80, 144), Color.White);
 
-                                affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.boss_arme2x, Game1.boss_arme2y, 79, 687), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.txtdecoboss1, new Rectangle(Game1.boss_arme2x - 40, Game1.boss_arme2y + 260, 80, 100), new Color(255, 255, 255, 255));
-                                affiche_boss.Draw(Game1.txtdecoboss2, new Rectangle(Game1.boss_arme2x + 50, Game1.boss_arme2y + 260, 80, 100), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtarmeboss2, new Rectangle(Game1.boss_arme2x, Game1.boss_arme2y, 79, 687), Color.White);
+                                affiche_boss.Draw(Game1.txtdecoboss1, new Rectangle(Game1.boss_arme2x - 40, Game1.boss_arme2y + 260, 80, 100), Color.White);
+                                affiche_boss.Draw(Game1.txtdecoboss2, new Rectangle(Game1.boss_arme2x + 50, Game1.boss_arme2y + 260, 80, 100), Color.White);
 
                             }
                             if (Game1.boss_arme2s == 1 && Game1.boss_arme2 == 1)
@@ -1762,18 +1762,18 @@ namespace LethalOrigins
                             affiche_boss.DrawString(Game1.font4, "BOSS LIFE", new Vector2(700, 110), Color.White);
                             for (int i = 0; i < Game1.bossl2; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss2, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
                             for (int i = 0; i < Game1.bossl; i++)
                             {
-                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtlifeboss, new Rectangle(790 + i, 115, 1, 11), Color.White);
                             }
 
                             if (Game1.boss_arme3 == 1)
                             {
                                 if (Game1.boss_flash == 0)
                                 {
-                                    affiche_boss.Draw(Game1.txtdecoboss4, new Rectangle(550, (Game1.boss_bouclier), 160, 720), new Color(255, 255, 255, 255));
+                                    affiche_boss.Draw(Game1.txtdecoboss4, new Rectangle(550, (Game1.boss_bouclier), 160, 720), Color.White);
                                 }
                                 else
                                 {
@@ -1784,7 +1784,7 @@ namespace LethalOrigins
                             }
                             if (Game1.boss_arme3 == 2)
                             {
-                                affiche_boss.Draw(Game1.txtdecoboss4, new Rectangle(550 + Game1.tempor2, (Game1.boss_bouclier), 160, 720), new Color(255, 255, 255, 255));
+                                affiche_boss.Draw(Game1.txtdecoboss4, new Rectangle(550 + Game1.tempor2, (Game1.boss_bouclier), 160, 720), Color.White);
 
                             }
                             if (Game1.boss == 2)
@@ -1793,7 +1793,7 @@ namespace LethalOrigins
                                 affiche_boss.Draw(Game1.txtexplose, new Vector2((Game1.bossx + 310), (Game1.bossy + 190)), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.boss_explose), Game1.anglee16, new Vector2(294, 298), 1.0f, SpriteEffects.None, 0.5f);
 
                             }
-                            affiche_boss.Draw(Game1.txtarmeboss3, new Rectangle(Game1.brasboss2x, (Game1.brasboss2y), 720, 160), new Color(255, 255, 255, 255));
+                            affiche_boss.Draw(Game1.txtarmeboss3, new Rectangle(Game1.brasboss2x, (Game1.brasboss2y), 720, 160), Color.White);
                         }
                     affiche_boss.End();
                 }

@@ -293,16 +293,16 @@ namespace LethalOrigins
             if (Game1.etat_loading == 0 && Game1.gamestate == 40)
             {
                 affiche_choice.Begin();
-                affiche_choice.Draw(Game1.loading, new Rectangle(0, 135, 1280, 450), new Color(255, 255, 255, 255));
+                affiche_choice.Draw(Game1.loading, new Rectangle(0, 135, 1280, 450), Color.White);
                 affiche_choice.End();
                 Game1.etat_loading = 1;
             }
             if (Game1.gamestate == 3 && Game1.etat_loading == 0)
             {
                 affiche_choice.Begin();
-                affiche_choice.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), new Color(255, 255, 255, 255));
-                affiche_choice.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                affiche_choice.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                affiche_choice.Draw(Game1.back1, new Rectangle(Game1.scrolling1, 0, 1280, 720), Color.White);
+                affiche_choice.Draw(Game1.back2, new Rectangle(Game1.scrolling1 + 1280, 0, 1280, 720), Color.White);
+                affiche_choice.Draw(Game1.back1, new Rectangle(Game1.scrolling1 + 2560, 0, 1280, 720), Color.White);
 
                 //etoiles
                 for (int i = 0; i < 79; i++)
@@ -318,7 +318,7 @@ namespace LethalOrigins
                             affiche_choice.Draw(Game1.star, new Rectangle(Game1.stars[i].X + 8, Game1.stars[i].Y, 5, 5), new Color(255, 255, 255, 155));
                             affiche_choice.Draw(Game1.star, new Rectangle(Game1.stars[i].X + 4, Game1.stars[i].Y, 5, 5), new Color(255, 255, 255, 200));
                         }
-                        affiche_choice.Draw(Game1.star, new Rectangle(Game1.stars[i].X, Game1.stars[i].Y, Game1.stars[i].Z, 5), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.star, new Rectangle(Game1.stars[i].X, Game1.stars[i].Y, Game1.stars[i].Z, 5), Color.White);
                     }
                     else
                     {
@@ -328,28 +328,28 @@ namespace LethalOrigins
 
 
                 //affiche planete
-                affiche_choice.Draw(Game1.planete1, new Rectangle(650, -80, 900, 900), new Color(255, 255, 255, 255));
+                affiche_choice.Draw(Game1.planete1, new Rectangle(650, -80, 900, 900), Color.White);
 
                 //affiche des screens haut bas
-                affiche_choice.Draw(Game1.tempo_aff1, new Rectangle(420, 280, 584, 194), new Color(255, 255, 255, 255));
-                affiche_choice.Draw(Game1.tempo_aff2, new Rectangle(420, 485, 584, 194), new Color(255, 255, 255, 255));
+                affiche_choice.Draw(Game1.tempo_aff1, new Rectangle(420, 280, 584, 194), Color.White);
+                affiche_choice.Draw(Game1.tempo_aff2, new Rectangle(420, 485, 584, 194), Color.White);
 
                 //affiche selection
                 if (Game1.posichoix == 0)
                 {
                     // The frame highlight is offset 8 px up and left of the stat panel and 16 px
                     // larger, so it surrounds the panel at y 280 or 485.
-                    affiche_choice.Draw(Game1.tempo_aff4, new Rectangle(412, 272, 600, 210), new Color(255, 255, 255, 255));
+                    affiche_choice.Draw(Game1.tempo_aff4, new Rectangle(412, 272, 600, 210), Color.White);
                 }
                 else
                 {
-                    affiche_choice.Draw(Game1.tempo_aff4, new Rectangle(412, 477, 600, 210), new Color(255, 255, 255, 255));
+                    affiche_choice.Draw(Game1.tempo_aff4, new Rectangle(412, 477, 600, 210), Color.White);
                 }
 
-                affiche_choice.Draw(Game1.logo, new Rectangle(0, -80, 1280, 440), new Color(255, 255, 255, 255));
+                affiche_choice.Draw(Game1.logo, new Rectangle(0, -80, 1280, 440), Color.White);
                 affiche_choice.Draw(Game1.logo_halo, new Rectangle(100, -80, 1080, 440), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.halovisu));
 
-                affiche_choice.Draw(Game1.tempo_aff3, new Rectangle(1000, 565, 45, 45), new Color(255, 255, 255, 255));
+                affiche_choice.Draw(Game1.tempo_aff3, new Rectangle(1000, 565, 45, 45), Color.White);
 
 
 
@@ -358,19 +358,19 @@ namespace LethalOrigins
                 {
                     // The selected ship is drawn large (530x466) and the other one small
                     // (320x256).
-                    affiche_choice.Draw(Game1.tempo_anim1[Game1.anim_ship], new Rectangle(40, 180, 530, 466), new Color(255, 255, 255, 255));
+                    affiche_choice.Draw(Game1.tempo_anim1[Game1.anim_ship], new Rectangle(40, 180, 530, 466), Color.White);
                 }
                 else
                 {
-                    affiche_choice.Draw(Game1.tempo_anim1[Game1.anim_ship], new Rectangle(100, 280, 320, 256), new Color(255, 255, 255, 255));
+                    affiche_choice.Draw(Game1.tempo_anim1[Game1.anim_ship], new Rectangle(100, 280, 320, 256), Color.White);
                 }
                 if (Game1.posichoix == 1)
                 {
-                    affiche_choice.Draw(Game1.tempo_anim2[Game1.anim_ship2], new Rectangle(40, 340, 530, 466), new Color(255, 255, 255, 255));
+                    affiche_choice.Draw(Game1.tempo_anim2[Game1.anim_ship2], new Rectangle(40, 340, 530, 466), Color.White);
                 }
                 else
                 {
-                    affiche_choice.Draw(Game1.tempo_anim2[Game1.anim_ship2], new Rectangle(100, 440, 320, 256), new Color(255, 255, 255, 255));
+                    affiche_choice.Draw(Game1.tempo_anim2[Game1.anim_ship2], new Rectangle(100, 440, 320, 256), Color.White);
                 }
 
                 //affiche texts
@@ -382,38 +382,38 @@ namespace LethalOrigins
                     affiche_choice.Draw(Game1.txt_affiche_choix, new Rectangle(0, 220, 1280, 448), new Color(255, 255, 255, 240));
                     // Level slots sit 180 px apart starting at x 200: slot n is at 200 + 180*n.
                     // seleclevel_texture uses index n+1.
-                    affiche_choice.Draw(Game1.seleclevel_texture[1], new Rectangle(200, 350, 160, 148), new Color(255, 255, 255, 255));
+                    affiche_choice.Draw(Game1.seleclevel_texture[1], new Rectangle(200, 350, 160, 148), Color.White);
                     if (Game1.savedata.trophy1 == "a01e2dd557dc96ea")
                     {
-                        affiche_choice.Draw(Game1.seleclevel_texture[2], new Rectangle(380, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.seleclevel_texture[2], new Rectangle(380, 350, 160, 148), Color.White);
                     }
                     else
                     {
-                        affiche_choice.Draw(Game1.txt_locked_choix, new Rectangle(380, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_locked_choix, new Rectangle(380, 350, 160, 148), Color.White);
                     }
                     if (Game1.savedata.trophy2 == "b02ffda556d128ef")
                     {
-                        affiche_choice.Draw(Game1.seleclevel_texture[3], new Rectangle(560, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.seleclevel_texture[3], new Rectangle(560, 350, 160, 148), Color.White);
                     }
                     else
                     {
-                        affiche_choice.Draw(Game1.txt_locked_choix, new Rectangle(560, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_locked_choix, new Rectangle(560, 350, 160, 148), Color.White);
                     }
                     if (Game1.savedata.trophy3 == "asfghiru007ss89q")
                     {
-                        affiche_choice.Draw(Game1.seleclevel_texture[4], new Rectangle(740, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.seleclevel_texture[4], new Rectangle(740, 350, 160, 148), Color.White);
                     }
                     else
                     {
-                        affiche_choice.Draw(Game1.txt_locked_choix, new Rectangle(740, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_locked_choix, new Rectangle(740, 350, 160, 148), Color.White);
                     }
                     if (Game1.savedata.trophy4 == "xxxpoe008793ff25")
                     {
-                        affiche_choice.Draw(Game1.seleclevel_texture[5], new Rectangle(920, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.seleclevel_texture[5], new Rectangle(920, 350, 160, 148), Color.White);
                     }
                     else
                     {
-                        affiche_choice.Draw(Game1.txt_locked_choix, new Rectangle(920, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_locked_choix, new Rectangle(920, 350, 160, 148), Color.White);
                     }
                     // Text is centred on the 1280 px width as (1280 - width) / 2. For example, a
                     // 400 px string is drawn at x 440.
@@ -421,23 +421,23 @@ namespace LethalOrigins
 
                     if (Game1.affiche_choix_levelp == 0)
                     {
-                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(200, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(200, 350, 160, 148), Color.White);
                     }
                     if (Game1.affiche_choix_levelp == 1)
                     {
-                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(380, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(380, 350, 160, 148), Color.White);
                     }
                     if (Game1.affiche_choix_levelp == 2)
                     {
-                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(560, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(560, 350, 160, 148), Color.White);
                     }
                     if (Game1.affiche_choix_levelp == 3)
                     {
-                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(740, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(740, 350, 160, 148), Color.White);
                     }
                     if (Game1.affiche_choix_levelp == 4)
                     {
-                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(920, 350, 160, 148), new Color(255, 255, 255, 255));
+                        affiche_choice.Draw(Game1.txt_selec_choix, new Rectangle(920, 350, 160, 148), Color.White);
                     }
                     if (Game1.affiche_choix_levelp == 0)
                     {

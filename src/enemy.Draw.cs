@@ -51,14 +51,14 @@ namespace LethalOrigins
                             // shock-wave ring drawn just above is 312 pixels wide, offset by 33 on
                             // each side. Example: 256 + 2 * 33 = 322, so the ring sits about 5
                             // pixels off centre from the 256-pixel explosion.
-                            affiche_enemy.Draw(Game1.explo1[Game1.explode1[i].frame], new Rectangle(Game1.explode1[i].X, Game1.explode1[i].Y, 256, 256), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.explo1[Game1.explode1[i].frame], new Rectangle(Game1.explode1[i].X, Game1.explode1[i].Y, 256, 256), Color.White);
                        
                         }
                         // Type 1 and type 2 are tested separately. An entry with any other type
                         // shows only its shock-wave ring.
                         if (Game1.explode1[i].type == 2)
                         {
-                            affiche_enemy.Draw(Game1.explo2[Game1.explode1[i].frame], new Rectangle(Game1.explode1[i].X, Game1.explode1[i].Y, 256, 256), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.explo2[Game1.explode1[i].frame], new Rectangle(Game1.explode1[i].X, Game1.explode1[i].Y, 256, 256), Color.White);
                           
                         }
                     }
@@ -70,7 +70,7 @@ namespace LethalOrigins
                         //ondebaba
                         affiche_enemy.Draw(Game1.txtonde, new Rectangle(Game1.explode2[i].X - 33, Game1.explode2[i].Y - 33, 312, 312), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.explode2[i].onde));
                         //explosion
-                        affiche_enemy.Draw(Game1.explo1[Game1.explode2[i].frame], new Rectangle(Game1.explode2[i].X, Game1.explode2[i].Y, 256, 256), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.explo1[Game1.explode2[i].frame], new Rectangle(Game1.explode2[i].X, Game1.explode2[i].Y, 256, 256), Color.White);
                     }
                     //affiche_score
                     if (Game1.scoreaffiche[i].N == 1)
@@ -105,7 +105,7 @@ namespace LethalOrigins
                         // flame alone.
                         if (Game1.alien_type1[i].sprite == 1)
                         {
-                            affiche_enemy.Draw(Game1.alien1[Game1.alien_type1[i].frame_now], new Rectangle((int)Game1.alien_type1[i].alienxy.X, (int)Game1.alien_type1[i].alienxy.Y, Game1.alien_type1[i].taillex, Game1.alien_type1[i].tailley), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.alien1[Game1.alien_type1[i].frame_now], new Rectangle((int)Game1.alien_type1[i].alienxy.X, (int)Game1.alien_type1[i].alienxy.Y, Game1.alien_type1[i].taillex, Game1.alien_type1[i].tailley), Color.White);
                         }
 
                             if (Game1.alien_type1[i].mouvement == 1)
@@ -133,7 +133,7 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.alien2, new Rectangle((int)Game1.alien_type2[i].alienxy.X, (int)Game1.alien_type2[i].alienxy.Y, Game1.alien_type2[i].taillex, Game1.alien_type2[i].tailley), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.alien2, new Rectangle((int)Game1.alien_type2[i].alienxy.X, (int)Game1.alien_type2[i].alienxy.Y, Game1.alien_type2[i].taillex, Game1.alien_type2[i].tailley), Color.White);
                         }
 
                     }
@@ -145,7 +145,7 @@ namespace LethalOrigins
                         // untouched. Any other value, negative included, gives the yellow tint.
                         if (Game1.alien_type3[i].hit == 0)
                         {
-                            affiche_enemy.Draw(Game1.alien3, new Rectangle((int)Game1.alien_type3[i].alienxy.X, (int)Game1.alien_type3[i].alienxy.Y, Game1.alien_type3[i].taillex, Game1.alien_type3[i].tailley), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.alien3, new Rectangle((int)Game1.alien_type3[i].alienxy.X, (int)Game1.alien_type3[i].alienxy.Y, Game1.alien_type3[i].taillex, Game1.alien_type3[i].tailley), Color.White);
                         }
                         else
                         {
@@ -153,7 +153,7 @@ namespace LethalOrigins
                         }
                         // The halo is drawn after the body, so it covers it. It turns at a quarter
                         // of the shared angle and in the opposite direction to the sparks.
-                        affiche_enemy.Draw(Game1.alien3fx, new Vector2(Game1.alien_type3[i].alienxy.X +45, Game1.alien_type3[i].alienxy.Y +60), null, new Color(255, 255, 255, 255), -Game1.anglee16/4, new Vector2(87, 90), 1f, SpriteEffects.None, 0.5f);
+                        affiche_enemy.Draw(Game1.alien3fx, new Vector2(Game1.alien_type3[i].alienxy.X +45, Game1.alien_type3[i].alienxy.Y +60), null, Color.White, -Game1.anglee16/4, new Vector2(87, 90), 1f, SpriteEffects.None, 0.5f);
 
                     }
                     #endregion
@@ -172,7 +172,7 @@ namespace LethalOrigins
                         else
                         {
 
-                            affiche_enemy.Draw(Game1.alien4[Game1.alien_type4[i].frame_now], new Rectangle((int)Game1.alien_type4[i].alienxy.X + Game1.tempor, (int)Game1.alien_type4[i].alienxy.Y, Game1.alien_type4[i].taillex, Game1.alien_type4[i].tailley), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.alien4[Game1.alien_type4[i].frame_now], new Rectangle((int)Game1.alien_type4[i].alienxy.X + Game1.tempor, (int)Game1.alien_type4[i].alienxy.Y, Game1.alien_type4[i].taillex, Game1.alien_type4[i].tailley), Color.White);
                         }
 
                     }
@@ -189,7 +189,7 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.alien5[Game1.alien_type5[i].frame_now], new Rectangle((int)Game1.alien_type5[i].alienxy.X, (int)Game1.alien_type5[i].alienxy.Y, Game1.alien_type5[i].taillex, Game1.alien_type5[i].tailley), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.alien5[Game1.alien_type5[i].frame_now], new Rectangle((int)Game1.alien_type5[i].alienxy.X, (int)Game1.alien_type5[i].alienxy.Y, Game1.alien_type5[i].taillex, Game1.alien_type5[i].tailley), Color.White);
                         }
                     }
                     #endregion
@@ -209,7 +209,7 @@ namespace LethalOrigins
                             }
                             else
                             {
-                                affiche_enemy.Draw(Game1.alien6[Game1.alien_type6[i].frame_now], new Rectangle((int)Game1.alien_type6[i].alienxy.X, (int)Game1.alien_type6[i].alienxy.Y, Game1.alien_type6[i].taillex, Game1.alien_type6[i].tailley), new Color(255, 255, 255, 255));
+                                affiche_enemy.Draw(Game1.alien6[Game1.alien_type6[i].frame_now], new Rectangle((int)Game1.alien_type6[i].alienxy.X, (int)Game1.alien_type6[i].alienxy.Y, Game1.alien_type6[i].taillex, Game1.alien_type6[i].tailley), Color.White);
                             }
                         }
                         else
@@ -235,7 +235,7 @@ namespace LethalOrigins
                         else
                         {
 
-                            affiche_enemy.Draw(Game1.alien_glue1, new Rectangle((int)Game1.alien_type9[i].alienxy.X, (int)Game1.alien_type9[i].alienxy.Y, Game1.alien_type9[i].taillex, Game1.alien_type9[i].tailley), new Rectangle(Game1.alien_type9[i].col, Game1.alien_type9[i].line, Game1.alien_type9[i].taillex, Game1.alien_type9[i].tailley), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.alien_glue1, new Rectangle((int)Game1.alien_type9[i].alienxy.X, (int)Game1.alien_type9[i].alienxy.Y, Game1.alien_type9[i].taillex, Game1.alien_type9[i].tailley), new Rectangle(Game1.alien_type9[i].col, Game1.alien_type9[i].line, Game1.alien_type9[i].taillex, Game1.alien_type9[i].tailley), Color.White);
                         }
 
                     }
@@ -252,7 +252,7 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.barrel1, new Rectangle((int)Game1.alien_type10[i].alienxy.X, (int)Game1.alien_type10[i].alienxy.Y, 85, 113), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.barrel1, new Rectangle((int)Game1.alien_type10[i].alienxy.X, (int)Game1.alien_type10[i].alienxy.Y, 85, 113), Color.White);
                         }
                     }
                     #endregion
@@ -267,7 +267,7 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.alien3, new Rectangle((int)Game1.alien_type11[i].alienxy.X, (int)Game1.alien_type11[i].alienxy.Y, 235, 76), new Rectangle(Game1.alien_type11[i].col, Game1.alien_type11[i].line, 235, 76), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.alien3, new Rectangle((int)Game1.alien_type11[i].alienxy.X, (int)Game1.alien_type11[i].alienxy.Y, 235, 76), new Rectangle(Game1.alien_type11[i].col, Game1.alien_type11[i].line, 235, 76), Color.White);
                         }
                     }
                     #endregion
@@ -281,12 +281,12 @@ namespace LethalOrigins
                     {
                         if (Game1.redstars[i].V == 1)
                         {
-                            affiche_enemy.Draw(Game1.catchstar, new Rectangle(Game1.redstars[i].X, Game1.redstars[i].Y, 24, 24), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.catchstar, new Rectangle(Game1.redstars[i].X, Game1.redstars[i].Y, 24, 24), Color.White);
                             affiche_enemy.Draw(Game1.shield2, new Vector2(Game1.redstars[i].X + 15, Game1.redstars[i].Y + 10), null, new Color(255, 0, 0, 135), -Game1.anglee16 / 2, new Vector2(100, 100), 0.5f, SpriteEffects.None, 0.5f);
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.catchstar2, new Rectangle(Game1.redstars[i].X, Game1.redstars[i].Y, 24, 24), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.catchstar2, new Rectangle(Game1.redstars[i].X, Game1.redstars[i].Y, 24, 24), Color.White);
                         }
                     }
                 }
@@ -298,14 +298,14 @@ namespace LethalOrigins
                 {
                     if (Game1.pondre[i].N == 1)
                     {
-                        affiche_enemy.Draw(Game1.pondu, new Rectangle(Game1.pondre[i].X, Game1.pondre[i].Y, 24, 24), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.pondu, new Rectangle(Game1.pondre[i].X, Game1.pondre[i].Y, 24, 24), Color.White);
                     }
                 }
                 for (int i = 0; i < 5; i++)
                 {
                     if (Game1.pondre0[i].N == 1)
                     {
-                        affiche_enemy.Draw(Game1.pondeur, new Rectangle(Game1.pondre0[i].X, Game1.pondre0[i].Y, 70, 70), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.pondeur, new Rectangle(Game1.pondre0[i].X, Game1.pondre0[i].Y, 70, 70), Color.White);
                     }
                 }
                 #endregion
@@ -323,7 +323,7 @@ namespace LethalOrigins
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.barrel1, new Rectangle(Game1.baril[i].X, Game1.baril[i].Y, 85, 113), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.barrel1, new Rectangle(Game1.baril[i].X, Game1.baril[i].Y, 85, 113), Color.White);
                         }
                     }
                 }
@@ -337,11 +337,11 @@ namespace LethalOrigins
                 {
                     if (Game1.batiment[i].N == 1)
                     {
-                        affiche_enemy.Draw(Game1.barrel3, new Rectangle(Game1.batiment[i].X , Game1.batiment[i].Y, 164, 104), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.barrel3, new Rectangle(Game1.batiment[i].X , Game1.batiment[i].Y, 164, 104), Color.White);
                     }
                     if (Game1.batiment[i].N == 2)
                     {
-                        affiche_enemy.Draw(Game1.barrel4, new Rectangle(Game1.batiment[i].X , Game1.batiment[i].Y, 164, 104), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.barrel4, new Rectangle(Game1.batiment[i].X , Game1.batiment[i].Y, 164, 104), Color.White);
                     }
                 }
                 #endregion
@@ -364,7 +364,7 @@ namespace LethalOrigins
                                 }
                                 else
                                 {
-                                    affiche_enemy.Draw(Game1.tourelle1, new Rectangle((int)Game1.alien_type8[i].alienxy.X - 50, (int)Game1.alien_type8[i].alienxy.Y, 126, 64), new Color(255, 255, 255, 255));
+                                    affiche_enemy.Draw(Game1.tourelle1, new Rectangle((int)Game1.alien_type8[i].alienxy.X - 50, (int)Game1.alien_type8[i].alienxy.Y, 126, 64), Color.White);
                                 }
                             }
                             else
@@ -375,13 +375,13 @@ namespace LethalOrigins
                                 }
                                 else
                                 {
-                                    affiche_enemy.Draw(Game1.alien2, new Rectangle((int)Game1.alien_type8[i].alienxy.X, (int)Game1.alien_type8[i].alienxy.Y, 126, 64), new Color(255, 255, 255, 255));
+                                    affiche_enemy.Draw(Game1.alien2, new Rectangle((int)Game1.alien_type8[i].alienxy.X, (int)Game1.alien_type8[i].alienxy.Y, 126, 64), Color.White);
                                 }
                             }
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.tourelle2, new Rectangle((int)Game1.alien_type8[i].alienxy.X, (int)Game1.alien_type8[i].alienxy.Y, 80, 62), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.tourelle2, new Rectangle((int)Game1.alien_type8[i].alienxy.X, (int)Game1.alien_type8[i].alienxy.Y, 80, 62), Color.White);
                         }
 
                     }
@@ -432,7 +432,7 @@ namespace LethalOrigins
                                 }
                                 else
                                 {
-                                    affiche_enemy.Draw(Game1.meteor1[Game1.meteorite[i].frame_now], new Rectangle((int)Game1.meteorite[i].alienxy.X, (int)Game1.meteorite[i].alienxy.Y, 352, 336), new Color(255, 255, 255, 255));
+                                    affiche_enemy.Draw(Game1.meteor1[Game1.meteorite[i].frame_now], new Rectangle((int)Game1.meteorite[i].alienxy.X, (int)Game1.meteorite[i].alienxy.Y, 352, 336), Color.White);
                                 }
                             }
                             if (Game1.meteorite[i].mouvement == 2)
@@ -443,13 +443,13 @@ namespace LethalOrigins
                                 }
                                 else
                                 {
-                                    affiche_enemy.Draw(Game1.meteor2[Game1.meteorite[i].frame_now], new Rectangle((int)Game1.meteorite[i].alienxy.X, (int)Game1.meteorite[i].alienxy.Y, 128, 128), new Color(255, 255, 255, 255));
+                                    affiche_enemy.Draw(Game1.meteor2[Game1.meteorite[i].frame_now], new Rectangle((int)Game1.meteorite[i].alienxy.X, (int)Game1.meteorite[i].alienxy.Y, 128, 128), Color.White);
                                 }
                             }
                             // The small meteor has no hit tint.
                             if (Game1.meteorite[i].mouvement == 3)
                             {
-                                affiche_enemy.Draw(Game1.meteor3[Game1.meteorite[i].frame_now], new Rectangle((int)Game1.meteorite[i].alienxy.X, (int)Game1.meteorite[i].alienxy.Y, 64, 64), new Color(255, 255, 255, 255));
+                                affiche_enemy.Draw(Game1.meteor3[Game1.meteorite[i].frame_now], new Rectangle((int)Game1.meteorite[i].alienxy.X, (int)Game1.meteorite[i].alienxy.Y, 64, 64), Color.White);
                             }
                         }
                         else
@@ -498,7 +498,7 @@ namespace LethalOrigins
                     {
                         // This draws a 144 by 188 region of tourelle1, starting at tour1f and
                         // tour1l, at screen size.
-                        affiche_enemy.Draw(Game1.tourelle1, new Rectangle(Game1.tour1x, Game1.tour1y, 144, 188), new Rectangle(Game1.tour1f, Game1.tour1l, 144, 188), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.tourelle1, new Rectangle(Game1.tour1x, Game1.tour1y, 144, 188), new Rectangle(Game1.tour1f, Game1.tour1l, 144, 188), Color.White);
                     }
                     else
                     {
@@ -509,7 +509,7 @@ namespace LethalOrigins
                 {
                     if (Game1.tour2h == 0)
                     {
-                        affiche_enemy.Draw(Game1.tourelle1, new Rectangle(Game1.tour2x, Game1.tour2y, 144, 188), new Rectangle(Game1.tour1f, Game1.tour1l, 144, 188), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.tourelle1, new Rectangle(Game1.tour2x, Game1.tour2y, 144, 188), new Rectangle(Game1.tour1f, Game1.tour1l, 144, 188), Color.White);
                     }
                     else
                     {
@@ -520,7 +520,7 @@ namespace LethalOrigins
                 {
                     if (Game1.tour3h == 0)
                     {
-                        affiche_enemy.Draw(Game1.tourelle2, new Rectangle(Game1.tour3x, Game1.tour3y, 144, 188), new Rectangle(Game1.tour1f, Game1.tour1l, 144, 188), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.tourelle2, new Rectangle(Game1.tour3x, Game1.tour3y, 144, 188), new Rectangle(Game1.tour1f, Game1.tour1l, 144, 188), Color.White);
                     }
                     else
                     {
@@ -530,12 +530,12 @@ namespace LethalOrigins
                 if (Game1.miniboss == 1)
                 {
                     // The flash is drawn first, so the miniboss body covers it where they overlap.
-                    affiche_enemy.Draw(Game1.flash, new Rectangle(Game1.minibossx + 145, Game1.minibossy + 4, 144, 80), new Color(255, 255, 255, 255));
+                    affiche_enemy.Draw(Game1.flash, new Rectangle(Game1.minibossx + 145, Game1.minibossy + 4, 144, 80), Color.White);
                     if (Game1.miniboss_bouclier == 0)
                     {
                         if (Game1.miniboss_hit == 0)
                         {
-                            affiche_enemy.Draw(Game1.txtdynadecor1, new Rectangle(Game1.minibossx, Game1.minibossy, 188, 88), new Rectangle(Game1.miniboss_f, Game1.miniboss_l, 188, 88), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.txtdynadecor1, new Rectangle(Game1.minibossx, Game1.minibossy, 188, 88), new Rectangle(Game1.miniboss_f, Game1.miniboss_l, 188, 88), Color.White);
                         }
                         else
                         {
@@ -547,7 +547,7 @@ namespace LethalOrigins
                     // behind the body's top-left corner.
                     if (Game1.miniboss_bouclier > 0)
                     {
-                        affiche_enemy.Draw(Game1.txtdynadecor1, new Rectangle(Game1.minibossx, Game1.minibossy, 188, 88), new Rectangle(Game1.miniboss_f, Game1.miniboss_l, 188, 88), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.txtdynadecor1, new Rectangle(Game1.minibossx, Game1.minibossy, 188, 88), new Rectangle(Game1.miniboss_f, Game1.miniboss_l, 188, 88), Color.White);
                         if (Game1.miniboss_hit == 0)
                         {
                             // miniboss_sens indexes alien6 directly, so it must stay within that
@@ -571,11 +571,11 @@ namespace LethalOrigins
                         // by 240 one.
                         if (Game1.jetlave[i].T == 1)
                         {
-                            affiche_enemy.Draw(Game1.barrel1, new Rectangle(Game1.jetlave[i].X, Game1.jetlave[i].Y, 280, 308), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.barrel1, new Rectangle(Game1.jetlave[i].X, Game1.jetlave[i].Y, 280, 308), Color.White);
                         }
                         else
                         {
-                            affiche_enemy.Draw(Game1.barrel2, new Rectangle(Game1.jetlave[i].X, Game1.jetlave[i].Y, 180, 240), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.barrel2, new Rectangle(Game1.jetlave[i].X, Game1.jetlave[i].Y, 180, 240), Color.White);
                         }
                     }
                 }
@@ -588,24 +588,24 @@ namespace LethalOrigins
                     {
                         if (Game1.alien_tir[i].texture == 1)
                         {
-                            affiche_enemy.Draw(Game1.tiralien1, new Rectangle(Game1.alien_tir[i].X, Game1.alien_tir[i].Y, Game1.alien_tir[i].tx, Game1.alien_tir[i].ty), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.tiralien1, new Rectangle(Game1.alien_tir[i].X, Game1.alien_tir[i].Y, Game1.alien_tir[i].tx, Game1.alien_tir[i].ty), Color.White);
                         }
                         // Textures 2 and 3 both draw tiralien2. Type 3 adds a faint 120 by 120
                         // glow, offset by 44, over the shot.
                         if (Game1.alien_tir[i].texture == 2)
                         {
-                            affiche_enemy.Draw(Game1.tiralien2, new Rectangle(Game1.alien_tir[i].X, Game1.alien_tir[i].Y, Game1.alien_tir[i].tx, Game1.alien_tir[i].ty), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.tiralien2, new Rectangle(Game1.alien_tir[i].X, Game1.alien_tir[i].Y, Game1.alien_tir[i].tx, Game1.alien_tir[i].ty), Color.White);
                         }
                         if (Game1.alien_tir[i].texture == 3)
                         {
-                            affiche_enemy.Draw(Game1.tiralien2, new Rectangle(Game1.alien_tir[i].X, Game1.alien_tir[i].Y, Game1.alien_tir[i].tx, Game1.alien_tir[i].ty), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.tiralien2, new Rectangle(Game1.alien_tir[i].X, Game1.alien_tir[i].Y, Game1.alien_tir[i].tx, Game1.alien_tir[i].ty), Color.White);
                             affiche_enemy.Draw(Game1.txt_touche, new Rectangle(Game1.alien_tir[i].X-44, Game1.alien_tir[i].Y-44, 120, 120), new Color(255, 255, 255, 65));
 
                         }
                     }
                     if (Game1.alien_tir2[i].N == 1)
                     {
-                        affiche_enemy.Draw(Game1.tiralien2, new Rectangle(Game1.alien_tir2[i].X, Game1.alien_tir2[i].Y, Game1.alien_tir2[i].tx, Game1.alien_tir2[i].ty), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.tiralien2, new Rectangle(Game1.alien_tir2[i].X, Game1.alien_tir2[i].Y, Game1.alien_tir2[i].tx, Game1.alien_tir2[i].ty), Color.White);
                     }
 
 
@@ -619,7 +619,7 @@ namespace LethalOrigins
                     // entries. When nbboule is 1 or less, nothing is drawn.
                     for (int i = 1; i < Game1.nbboule; i++)
                     {
-                        affiche_enemy.Draw(Game1.ball3d, new Rectangle(Game1.sat[i].X+(int)Game1.balldepart, Game1.sat[i].Y, 70, 70), new Color(255, 255, 255, 255));
+                        affiche_enemy.Draw(Game1.ball3d, new Rectangle(Game1.sat[i].X+(int)Game1.balldepart, Game1.sat[i].Y, 70, 70), Color.White);
                         // A speed of 2 adds a glow, offset by 25, around the 70-pixel ball.
                         if (Game1.sat[i].speed == 2)
                         {
@@ -637,15 +637,15 @@ namespace LethalOrigins
                         // 11. Any other S draws nothing.
                         if (Game1.redpower[i].S == 1)
                         {
-                            affiche_enemy.Draw(Game1.txtmax, new Rectangle(Game1.redpower[i].X, Game1.redpower[i].Y + Game1.tempor, 23, 23), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.txtmax, new Rectangle(Game1.redpower[i].X, Game1.redpower[i].Y + Game1.tempor, 23, 23), Color.White);
                         }
                         if (Game1.redpower[i].S == 2)
                         {
-                            affiche_enemy.Draw(Game1.txtmax, new Rectangle(Game1.redpower[i].X, Game1.redpower[i].Y + Game1.tempor, 15, 15), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.txtmax, new Rectangle(Game1.redpower[i].X, Game1.redpower[i].Y + Game1.tempor, 15, 15), Color.White);
                         }
                         if (Game1.redpower[i].S == 3)
                         {
-                            affiche_enemy.Draw(Game1.txtmax, new Rectangle(Game1.redpower[i].X, Game1.redpower[i].Y + Game1.tempor, 11, 11), new Color(255, 255, 255, 255));
+                            affiche_enemy.Draw(Game1.txtmax, new Rectangle(Game1.redpower[i].X, Game1.redpower[i].Y + Game1.tempor, 11, 11), Color.White);
                         }
                     }
                 }
@@ -661,7 +661,7 @@ namespace LethalOrigins
                 #region//lifeball
                 if (Game1.lifeball == 1)
                 {
-                    affiche_enemy.Draw(Game1.txtlifeball, new Rectangle((int)Game1.lifeballxy.X, (int)Game1.lifeballxy.Y + Game1.tempor, 23, 23), new Color(255, 255, 255, 255));
+                    affiche_enemy.Draw(Game1.txtlifeball, new Rectangle((int)Game1.lifeballxy.X, (int)Game1.lifeballxy.Y + Game1.tempor, 23, 23), Color.White);
                 }
                 #endregion
             }

@@ -514,8 +514,8 @@ namespace LethalOrigins
 
                     // The ship is drawn after the trail so it sits on top. The reactor sprite is
                     // drawn 100 pixels behind it, and again twice more while any boost is active.
-                    affiche_heros.Draw(Game1.anim_hero[Game1.animship], new Rectangle((int)Game1.heroxy.X, (int)Game1.heroxy.Y, 120, 80), new Color((byte)255, (byte)255, (byte)255, (byte)255));
-                    affiche_heros.Draw(Game1.txtreac, new Rectangle((int)Game1.heroxy.X - 100, (int)Game1.heroxy.Y + 5, 144, 80), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    affiche_heros.Draw(Game1.anim_hero[Game1.animship], new Rectangle((int)Game1.heroxy.X, (int)Game1.heroxy.Y, 120, 80), Color.White);
+                    affiche_heros.Draw(Game1.txtreac, new Rectangle((int)Game1.heroxy.X - 100, (int)Game1.heroxy.Y + 5, 144, 80), Color.White);
 
 
                     if (Game1.scroll_course > 15)
@@ -524,8 +524,8 @@ namespace LethalOrigins
 
                     if (Game1.boost == 1 || Game1.boost2[0] == 1 || Game1.boost2[1] == 1 || Game1.boost2[2] == 1 || Game1.boost2[3] == 1)
                     {
-                        affiche_heros.Draw(Game1.txtreac, new Rectangle((int)Game1.heroxy.X - 100, (int)Game1.heroxy.Y + 5, 144, 80), new Color((byte)255, (byte)255, (byte)255, (byte)255));
-                        affiche_heros.Draw(Game1.txtreac, new Rectangle((int)Game1.heroxy.X - 100, (int)Game1.heroxy.Y + 5, 144, 80), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                        affiche_heros.Draw(Game1.txtreac, new Rectangle((int)Game1.heroxy.X - 100, (int)Game1.heroxy.Y + 5, 144, 80), Color.White);
+                        affiche_heros.Draw(Game1.txtreac, new Rectangle((int)Game1.heroxy.X - 100, (int)Game1.heroxy.Y + 5, 144, 80), Color.White);
                     }
 
                     // touche_temp sets the alpha of the full-screen static and of the hit overlay.
@@ -557,7 +557,7 @@ namespace LethalOrigins
                                 }
                                 else
                                     if (Game1.tempete[e].tx != 2)
-                                        affiche_heros.Draw(Game1.txtdecor7, new Vector2(Game1.tempete[e].X, Game1.tempete[e].Y), null, new Color((byte)255, (byte)255, (byte)255, (byte)255), -Game1.anglee16, new Vector2(16, 16), 1f, SpriteEffects.None, 0.5f);
+                                        affiche_heros.Draw(Game1.txtdecor7, new Vector2(Game1.tempete[e].X, Game1.tempete[e].Y), null, Color.White, -Game1.anglee16, new Vector2(16, 16), 1f, SpriteEffects.None, 0.5f);
                                     else
                                         affiche_heros.Draw(Game1.txtdecor7, new Rectangle(Game1.tempete[e].X, Game1.tempete[e].Y, Game1.tempete[e].ty, Game1.tempete[e].ty), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.tempete[e].V));
                             }
@@ -574,7 +574,7 @@ namespace LethalOrigins
                     new Color((byte)255, (byte)255, (byte)255, (byte)Game1.shieldtoucheheros));
 
                         affiche_heros.Draw(Game1.shield, new Vector2((int)Game1.heroxy.X + 50, ((int)Game1.heroxy.Y + 50)),
-                            null, new Color((byte)255, (byte)255, (byte)255, (byte)255), Game1.anglee16, new Vector2(100, 100),
+                            null, Color.White, Game1.anglee16, new Vector2(100, 100),
                                                                   1f, SpriteEffects.None, 0.5f);
                         affiche_heros.Draw(Game1.shield2, new Vector2((int)Game1.heroxy.X + 50, ((int)Game1.heroxy.Y + 50)),
                             null, new Color((byte)255, (byte)255, (byte)255, (byte)185), -Game1.anglee16, new Vector2(100, 100),
@@ -661,7 +661,7 @@ namespace LethalOrigins
             {
                 affiche_heros.Begin();
 
-                affiche_heros.Draw(Game1.txtgameover, new Rectangle(260, 280, 760, 160), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                affiche_heros.Draw(Game1.txtgameover, new Rectangle(260, 280, 760, 160), Color.White);
 
                 // The ?? gives DrawString a value when gameover_text is null. The failure line
                 // appears only for challenge levels.

@@ -239,13 +239,13 @@ namespace LethalOrigins
 
                 if (Game1.victory == 1)
                 {
-                    affiche_hud.Draw(Game1.victory_texture, new Rectangle(262, 200, 756, 256), new Color(255, 255, 255, 255));
+                    affiche_hud.Draw(Game1.victory_texture, new Rectangle(262, 200, 756, 256), Color.White);
                     affiche_hud.DrawString(Game1.font3, Game1.victory_text ?? "", new Vector2(340, 345), new Color(255, 0, 0, 255));
                     // A trophy_encours of 0 means no trophy. Any other value indexes trophy1_text.
                     if (Game1.trophy_encours > 0)
                     {
-                        affiche_hud.Draw(Game1.trophy_texture, new Rectangle(527, 450, 226, 97), new Color(255, 255, 255, 255));
-                        affiche_hud.DrawString(Game1.font3, Game1.trophy1_text[Game1.trophy_encours] ?? "", new Vector2((1280 - Game1.font3.MeasureString(Game1.trophy1_text[Game1.trophy_encours]).X) / 2, 550), new Color(255, 255, 255, 255));
+                        affiche_hud.Draw(Game1.trophy_texture, new Rectangle(527, 450, 226, 97), Color.White);
+                        affiche_hud.DrawString(Game1.font3, Game1.trophy1_text[Game1.trophy_encours] ?? "", new Vector2((1280 - Game1.font3.MeasureString(Game1.trophy1_text[Game1.trophy_encours]).X) / 2, 550), Color.White);
 
 
                     }

@@ -1357,7 +1357,7 @@ namespace LethalOrigins
 				// This branch runs only while etat_loading is 0 in state 41. Setting the flag to 1
 				// right after the draw means the loading image is drawn once, and the next phase
 				// can tell that it has already been on screen.
-				affiche_menu.Draw(Game1.loading, new Rectangle(0, 135, 1280, 450), new Color((byte)255, (byte)255, (byte)255, (byte)255));								
+				affiche_menu.Draw(Game1.loading, new Rectangle(0, 135, 1280, 450), Color.White);								
 				affiche_menu.End();
 				Game1.etat_loading = 1;// on passe la phase de chargement
 
@@ -1397,7 +1397,7 @@ namespace LethalOrigins
 								affiche_menu.Draw(Game1.star, new Rectangle(Game1.stars[i].X + 8, Game1.stars[i].Y, 5, 5), new Color((byte)255, (byte)255, (byte)255, (byte)155));
 								affiche_menu.Draw(Game1.star, new Rectangle(Game1.stars[i].X + 4, Game1.stars[i].Y, 5, 5), new Color((byte)255, (byte)255, (byte)255, (byte)200));
 							} 
-							affiche_menu.Draw(Game1.star, new Rectangle(Game1.stars[i].X, Game1.stars[i].Y, Game1.stars[i].Z, 5), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+							affiche_menu.Draw(Game1.star, new Rectangle(Game1.stars[i].X, Game1.stars[i].Y, Game1.stars[i].Z, 5), Color.White);
 						}
 						else  //	spawn nébuleuses
 						{
@@ -1418,7 +1418,7 @@ namespace LethalOrigins
 					
 					if (Game1.gamestate == 2)
 					{
-						affiche_menu.Draw(Game1.fondmenu, new Rectangle(0, Game1.fondmenuy, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+						affiche_menu.Draw(Game1.fondmenu, new Rectangle(0, Game1.fondmenuy, 1280, 720), Color.White);
 						
 						// The preview image follows posimenu, and its alpha is the vignette fade
 						// that restarts on every move.
@@ -1446,7 +1446,7 @@ namespace LethalOrigins
 					
 					if (Game1.cligne <= 65 && Game1.gamestate == 1)
 					{
-						affiche_menu.Draw(Game1.push, new Rectangle(435, 450, 411, 72), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+						affiche_menu.Draw(Game1.push, new Rectangle(435, 450, 411, 72), Color.White);
 					}
 					
 					// Each credit row is centred by (offset + 1280 − text width) / 2. With an
@@ -1479,22 +1479,22 @@ namespace LethalOrigins
 						if (Game1.posimenu == 0)
 						{
 							affiche_menu.Draw(Game1.entourre_halo, new Rectangle(0, 280, 1280, 200), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.halovisu));
-							affiche_menu.Draw(Game1.entourre, new Rectangle(0, 360, 1280, 41), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+							affiche_menu.Draw(Game1.entourre, new Rectangle(0, 360, 1280, 41), Color.White);
 						}
 						if (Game1.posimenu == 1)
 						{
 							affiche_menu.Draw(Game1.entourre_halo, new Rectangle(0, 320, 1280, 200), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.halovisu));
-							affiche_menu.Draw(Game1.entourre, new Rectangle(0, 400, 1280, 41), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+							affiche_menu.Draw(Game1.entourre, new Rectangle(0, 400, 1280, 41), Color.White);
 						}
 						if (Game1.posimenu == 2)
 						{
 							affiche_menu.Draw(Game1.entourre_halo, new Rectangle(0, 360, 1280, 200), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.halovisu));
-							affiche_menu.Draw(Game1.entourre, new Rectangle(0, 440, 1280, 41), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+							affiche_menu.Draw(Game1.entourre, new Rectangle(0, 440, 1280, 41), Color.White);
 						}
 						if (Game1.posimenu == 3)
 						{
 							affiche_menu.Draw(Game1.entourre_halo, new Rectangle(0, 400, 1280, 200), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.halovisu));
-							affiche_menu.Draw(Game1.entourre, new Rectangle(0, 480, 1280, 41), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+							affiche_menu.Draw(Game1.entourre, new Rectangle(0, 480, 1280, 41), Color.White);
 						}
 						
 						// Each row is centred by (1280 − slide offset − width) / 2. The offsets

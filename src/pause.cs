@@ -157,7 +157,7 @@ namespace LethalOrigins
             if (Game1.gamestate == 15)
             {
                 // Affichage du fond de la page de pause
-                affiche_pause.Draw(Game1.pause, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 255));
+                affiche_pause.Draw(Game1.pause, new Rectangle(0, 0, 1280, 720), Color.White);
 
                 // Affichage du texte de la page en cours
                 affiche_pause.DrawString(Game1.font3, Game1.pause_text[1], new Vector2(784, 126), Color.White);
@@ -190,7 +190,7 @@ namespace LethalOrigins
                         }
 
                         // Affichage de l'état actuel de l'étoile en cours
-                        affiche_pause.Draw(Game1.star, new Rectangle(Game1.stars[nb].X, Game1.stars[nb].Y, Game1.stars[nb].Z, 5), new Color(255, 255, 255, 255));
+                        affiche_pause.Draw(Game1.star, new Rectangle(Game1.stars[nb].X, Game1.stars[nb].Y, Game1.stars[nb].Z, 5), Color.White);
                     }
                 }
             }

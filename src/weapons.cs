@@ -871,10 +871,10 @@ namespace LethalOrigins
                 if(Game1.tir[n].N == 1)
                 {
 
-						affiche_weapons.Draw(Game1.halo, new Rectangle(Game1.tir[n].X - 13, Game1.tir[n].Y - 9, 40, 25), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.halo, new Rectangle(Game1.tir[n].X - 13, Game1.tir[n].Y - 9, 40, 25), Color.White);
 
 
-						affiche_weapons.Draw(Game1.tir1, new Rectangle(Game1.tir[n].X, Game1.tir[n].Y, 15, 7), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.tir1, new Rectangle(Game1.tir[n].X, Game1.tir[n].Y, 15, 7), Color.White);
 
 
                 }
@@ -883,20 +883,20 @@ namespace LethalOrigins
                 if (Game1.tir2[n].N == 1)
                 {
 
-						affiche_weapons.Draw(Game1.halo2, new Rectangle(Game1.tir2[n].X - 13, Game1.tir2[n].Y - 9, 40, 25), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.halo2, new Rectangle(Game1.tir2[n].X - 13, Game1.tir2[n].Y - 9, 40, 25), Color.White);
 
 
-						affiche_weapons.Draw(Game1.tir2a, new Rectangle(Game1.tir2[n].X, Game1.tir2[n].Y, 15, 7), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.tir2a, new Rectangle(Game1.tir2[n].X, Game1.tir2[n].Y, 15, 7), Color.White);
 
                 }
 
                 if (Game1.tir3[n].N == 1)
                 {
 
-						affiche_weapons.Draw(Game1.halo3, new Rectangle(Game1.tir3[n].X - 13, Game1.tir3[n].Y - 9, 40, 25), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.halo3, new Rectangle(Game1.tir3[n].X - 13, Game1.tir3[n].Y - 9, 40, 25), Color.White);
 
 
-						affiche_weapons.Draw(Game1.tir2b, new Rectangle(Game1.tir3[n].X, Game1.tir3[n].Y, 15, 7), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.tir2b, new Rectangle(Game1.tir3[n].X, Game1.tir3[n].Y, 15, 7), Color.White);
 
                 }
             }
@@ -904,7 +904,7 @@ namespace LethalOrigins
 
             if(Game1.tir3tn == 1)
             {
-					affiche_weapons.Draw(Game1.tir3t, new Rectangle(Game1.tir3tx, Game1.tir3ty, 20, 35), new Color(255, 255, 255, 255));
+					affiche_weapons.Draw(Game1.tir3t, new Rectangle(Game1.tir3tx, Game1.tir3ty, 20, 35), Color.White);
 
             }
 
@@ -936,7 +936,7 @@ namespace LethalOrigins
                 if (Game1.levelweapon > 2)
                 {
 
-						affiche_weapons.Draw(Game1.satel, new Rectangle(Game1.satelx, Game1.sately, 48, 35), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.satel, new Rectangle(Game1.satelx, Game1.sately, 48, 35), Color.White);
 
 
                 }
@@ -944,7 +944,7 @@ namespace LethalOrigins
                 if (Game1.levelweapon > 3)
                 {
 
-						affiche_weapons.Draw(Game1.satel, new Rectangle(Game1.sate2x, Game1.sate2y, 48, 35), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.satel, new Rectangle(Game1.sate2x, Game1.sate2y, 48, 35), Color.White);
                 }
             }
 
@@ -957,16 +957,16 @@ namespace LethalOrigins
                 if (Game1.tir4[n].N == 1)
                 {
 
-						affiche_weapons.Draw(Game1.halo, new Rectangle(Game1.tir4[n].X - 13, Game1.tir4[n].Y - 9, 40, 25), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.halo, new Rectangle(Game1.tir4[n].X - 13, Game1.tir4[n].Y - 9, 40, 25), Color.White);
 
-						affiche_weapons.Draw(Game1.tir1, new Rectangle(Game1.tir4[n].X, Game1.tir4[n].Y, 15, 7), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.tir1, new Rectangle(Game1.tir4[n].X, Game1.tir4[n].Y, 15, 7), Color.White);
                 }
 
 
                 if (Game1.tir5[n].N == 1)
                 {
 
-						affiche_weapons.Draw(Game1.tir4t, new Rectangle(Game1.tir5[n].X, Game1.tir5[n].Y, 40, 150), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.tir4t, new Rectangle(Game1.tir5[n].X, Game1.tir5[n].Y, 40, 150), Color.White);
 
                 }
 
@@ -980,7 +980,7 @@ namespace LethalOrigins
 					affiche_weapons.DrawString(Game1.font3, "SHIELD ON", new Vector2((int)Game1.heroxy.X - 30, (int)Game1.heroxy.Y - 30), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.shieldvalue));
 
 
-					affiche_weapons.Draw(Game1.shield, new Vector2((int)Game1.heroxy.X + 50, (int)Game1.heroxy.Y + 50), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
+					affiche_weapons.Draw(Game1.shield, new Vector2((int)Game1.heroxy.X + 50, (int)Game1.heroxy.Y + 50), null, Color.White, Game1.anglee16, new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
 					affiche_weapons.Draw(Game1.shield2, new Vector2((int)Game1.heroxy.X + 50, (int)Game1.heroxy.Y + 50), null, new Color(255, 255, 255, 185), -Game1.anglee16, new Vector2(100, 100), 1f, SpriteEffects.None, 0.5f);
 
 
@@ -990,7 +990,7 @@ namespace LethalOrigins
 
             if(Game1.missilen == 1)
             {
-					affiche_weapons.Draw(Game1.missile, new Rectangle(Game1.missilex, Game1.missiley, 55, 20), new Color(255, 255, 255, 255));
+					affiche_weapons.Draw(Game1.missile, new Rectangle(Game1.missilex, Game1.missiley, 55, 20), Color.White);
 
 
             }
@@ -1000,13 +1000,13 @@ namespace LethalOrigins
             {
 
 					// satel2 is drawn at the exact spot where tir5 shots are spawned on ship 1.
-					affiche_weapons.Draw(Game1.satel2, new Rectangle((int)Game1.heroxy.X + 90, (int)Game1.heroxy.Y - 27, 90, 150), new Color(255, 255, 255, 255));
+					affiche_weapons.Draw(Game1.satel2, new Rectangle((int)Game1.heroxy.X + 90, (int)Game1.heroxy.Y - 27, 90, 150), Color.White);
 
             }
 
             if(Game1.mega1n == 1)
             {
-					affiche_weapons.Draw(Game1.megabomb1, new Rectangle(Game1.mega1x, Game1.mega1y, 404, 484), new Color(255, 255, 255, 255));
+					affiche_weapons.Draw(Game1.megabomb1, new Rectangle(Game1.mega1x, Game1.mega1y, 404, 484), Color.White);
             }
 
             // Drawing is driven by striketime rather than megatype, so it matches the 200 frame
@@ -1016,18 +1016,18 @@ namespace LethalOrigins
                 //LevelColor
 					affiche_weapons.Draw(Game1.megabomb2c, new Rectangle((int)Game1.heroxy.X - 314, (int)Game1.heroxy.Y - 334, 748, 748), new Color(255, 255, 255, 215));
 
-					affiche_weapons.Draw(Game1.megabomb2b, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 40), null, new Color(255, 255, 255, 255), -Game1.anglee16, new Vector2(374, 374), 2f, SpriteEffects.None, 0.5f);
+					affiche_weapons.Draw(Game1.megabomb2b, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 40), null, Color.White, -Game1.anglee16, new Vector2(374, 374), 2f, SpriteEffects.None, 0.5f);
 
                 if(Game1.strikeforce == 1)
                 {
                     //level 1
-						affiche_weapons.Draw(Game1.megabomb2a, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 40), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(374, 374), 1f, SpriteEffects.None, 0.5f);
+						affiche_weapons.Draw(Game1.megabomb2a, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 40), null, Color.White, Game1.anglee16, new Vector2(374, 374), 1f, SpriteEffects.None, 0.5f);
 						affiche_weapons.Draw(Game1.megabomb2a, new Rectangle((int)Game1.heroxy.X - 314, (int)Game1.heroxy.Y - 334, 748, 748), new Color(255, 255, 255, 155));
                 }
                 else
                 {
                     //Level 2
-						affiche_weapons.Draw(Game1.megabomb2b, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 40), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(374, 374), 1f, SpriteEffects.None, 0.5f);
+						affiche_weapons.Draw(Game1.megabomb2b, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 40), null, Color.White, Game1.anglee16, new Vector2(374, 374), 1f, SpriteEffects.None, 0.5f);
 
 						affiche_weapons.Draw(Game1.megabomb2b, new Rectangle((int)Game1.heroxy.X - 314, (int)Game1.heroxy.Y - 334, 748, 748), new Color(255, 255, 255, 155));
                 }
@@ -1040,7 +1040,7 @@ namespace LethalOrigins
 					// keeps its value.
 					affiche_weapons.Draw(Game1.megaflamed, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.flamev));
 
-					affiche_weapons.Draw(Game1.pentacle, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 60), null, new Color(255, 255, 255, 255), Game1.anglee16 / 4, new Vector2(320, 320), 1f, SpriteEffects.None, 0.5f);
+					affiche_weapons.Draw(Game1.pentacle, new Vector2(Game1.heroxy.X + 60, Game1.heroxy.Y + 60), null, Color.White, Game1.anglee16 / 4, new Vector2(320, 320), 1f, SpriteEffects.None, 0.5f);
             }
 
 
@@ -1049,12 +1049,12 @@ namespace LethalOrigins
 
                 if (Game1.flamebig[n].T == 1)
                 {
-						affiche_weapons.Draw(Game1.megaflame1, new Rectangle(Game1.flamebig[n].X, Game1.flamebig[n].Y, 308, 280), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.megaflame1, new Rectangle(Game1.flamebig[n].X, Game1.flamebig[n].Y, 308, 280), Color.White);
                 }
 
                 if (Game1.flamesmall[n].T == 1)
                 {
-						affiche_weapons.Draw(Game1.megaflame2, new Rectangle(Game1.flamesmall[n].X, Game1.flamesmall[n].Y, 240, 180), new Color(255, 255, 255, 255));
+						affiche_weapons.Draw(Game1.megaflame2, new Rectangle(Game1.flamesmall[n].X, Game1.flamesmall[n].Y, 240, 180), Color.White);
                 }
 
             }
